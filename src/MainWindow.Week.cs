@@ -56,6 +56,19 @@ namespace VistaPlan
             this.NbrPPL++;
         }
 
+        /// <summary>
+        /// Shows the type of that day on its label when the day is in the shown week.
+        /// </summary>
+        internal void FnRefreshLBLDay(string YYYYMMDD)
+        {
+            int Day = this.FnReturnIndice(2, YYYYMMDD);
+            if (Day != 999999 && this.LBLDayType[Day] != null)
+            {
+                int i = this.FnReturnIndice(1, YYYYMMDD);
+                this.LBLDayType[Day].Text = i != 999999 ? this.myDAY[this.myConfig.Country, i].FnReturnTypeString() : "";
+            }
+        }
+
         // placeholders (issue 4)
         private void BTCreatePPL_Click(object sender, EventArgs e) { }
         private void BTInfoPPL_Click(object sender, EventArgs e) { }
@@ -75,7 +88,6 @@ namespace VistaPlan
         internal void FnRefreshTextOnLabel() { }
         internal void FnResetPPLLabelToFixedWidth() { }
         internal void FnRefreshLBLHours() { }
-        internal void FnRefreshLBLDay(string YYYYMMDD) { }
         internal void FnSetFilterViewOnCBFilterIndex(bool Refresh) { }
         private void CBFilter_SelectedIndexChanged(object sender, EventArgs e) { }
         internal void FnRefreshBTPPLHours() { }
