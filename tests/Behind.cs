@@ -23,12 +23,14 @@ namespace VistaPlan.Tests
         internal static DialogResult Answer = DialogResult.OK;
         private static readonly List<KeyValuePair<Type, Action<Form>>> Waiting = new List<KeyValuePair<Type, Action<Form>>>();
         private static bool Hooked;
+        private static MainWindow Last;
 
         /// <summary>
         /// A fresh working folder and a MainWindow built there.
         /// </summary>
         internal static MainWindow Start()
         {
+            Close();
             string Dir = Path.Combine(Path.GetTempPath(), "planning-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
             Directory.SetCurrentDirectory(Dir);
@@ -36,10 +38,12 @@ namespace VistaPlan.Tests
         }
 
         /// <summary>
-        /// Another MainWindow in the same working folder, as the next start of the program.
+        /// Another MainWindow in the same working folder, as the next start of the program; the
+        /// one before is closed first, which saves its data.
         /// </summary>
         internal static MainWindow Restart()
         {
+            Close();
             if (!Hooked)
             {
                 Application.Idle += OnIdle;
@@ -55,8 +59,17 @@ namespace VistaPlan.Tests
             When<FrmTips>(T => T.Close());
             MainWindow Main = new MainWindow();
             Waiting.RemoveAll(W => W.Key == typeof(FrmTips));
-            Main.CreateControl();
+            Main.Show();
+            Last = Main;
             return Main;
+        }
+
+        private static void Close()
+        {
+            if (Last != null && !Last.IsDisposed)
+            {
+                Last.Close();
+            }
         }
 
         /// <summary>
@@ -65,6 +78,18 @@ namespace VistaPlan.Tests
         internal static void When<T>(Action<T> Action) where T : Form
         {
             Waiting.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), F => Action((T)F)));
+        }
+
+        /// <summary>
+        /// Opens the preferences, lets Set change them, then "Appliquer" and "Fermer".
+        /// </summary>
+        internal static void Preferences(MainWindow Main, Action<FrmConfig> Set)
+        {
+            FrmConfig F = new FrmConfig(Main);
+            F.Show();
+            Set(F);
+            Click(F, "TSBOK_Click");
+            Click(F, "TSBClose_Click");
         }
 
         internal static object Field(object Obj, string Name)
