@@ -79,10 +79,8 @@ namespace VistaPlan
                     {
                         FnRemovePlagefromPPL(iter1, iter2);
                         // FnRemovePlagefromPPL shifts the later shifts down one slot, so the index
-                        // steps back to re-check the slot that now holds the next shift. At index
-                        // 0 it is not stepped back, so after removing slot 0 the shift moved into
-                        // slot 0 is skipped by the loop's increment.
-                        iter2 = iter2 > 0 ? iter2 - 1 : iter2;
+                        // steps back to re-check the slot that now holds the next shift.
+                        iter2--;
                     }
                 }
             }
@@ -253,11 +251,13 @@ namespace VistaPlan
                 {
                     // Removal covers every date from start to stop inclusive, compared as
                     // integers, so the ends must be valid yyyyMMdd strings or Int32.Parse throws.
-                    if (Int32.Parse(myPPL[iter1].myPlage[iter2].YYYYMMDD) >= Int32.Parse(toYYYYMMDDSta) &&
+                    // Plages not placed on a day have no date and are skipped.
+                    if (myPPL[iter1].myPlage[iter2].YYYYMMDD != "YYYYMMDD" &&
+                        Int32.Parse(myPPL[iter1].myPlage[iter2].YYYYMMDD) >= Int32.Parse(toYYYYMMDDSta) &&
                         Int32.Parse(myPPL[iter1].myPlage[iter2].YYYYMMDD) <= Int32.Parse(toYYYYMMDDSto))
                     {
                         FnRemovePlagefromPPL(iter1, iter2);
-                        iter2 = iter2 > 0 ? iter2 - 1 : iter2;
+                        iter2--;
                     }
                 }
             }
@@ -432,11 +432,12 @@ namespace VistaPlan
 
                 for (Int32 iter2 = 0; iter2 < myPPL[iter1].NbrPlage; iter2++)
                 {
-                    if (Int32.Parse(myPPL[iter1].myPlage[iter2].YYYYMMDD) >= Int32.Parse(toYYYYMMDDSta) &&
+                    if (myPPL[iter1].myPlage[iter2].YYYYMMDD != "YYYYMMDD" &&
+                        Int32.Parse(myPPL[iter1].myPlage[iter2].YYYYMMDD) >= Int32.Parse(toYYYYMMDDSta) &&
                         Int32.Parse(myPPL[iter1].myPlage[iter2].YYYYMMDD) <= Int32.Parse(toYYYYMMDDSto))
                     {
                         FnRemovePlagefromPPL(iter1, iter2);
-                        iter2 = iter2 > 0 ? iter2 - 1 : iter2;
+                        iter2--;
                     }
                 }
             }

@@ -802,14 +802,14 @@ namespace VistaPlan
                 {
                     for (int j = 0; j < myPPL[PPLINDICE].NbrPlage; j++)
                     {
-                        // k is not moved back after a removal, so a slot that moves into position
-                        // k is skipped in that pass. The outer j loop repeats the scan up to
-                        // NbrPlage times, which catches the slots that were skipped.
+                        // k steps back after a removal, so the slot that moves into position k
+                        // is checked too.
                         for (int k = 0; k < myPPL[PPLINDICE].NbrPlage; k++)
                         {
                             if (myPPL[PPLINDICE].myPlage[k].YYYYMMDD == this.TabWeekYYYYMMDD[i])
                             {
                                 this.FnRemovePlagefromPPL(PPLINDICE, k);
+                                k--;
                             }
                         }
                     }
