@@ -16,6 +16,10 @@ namespace VistaPlan
         public FrmCopy(MainWindow frmParent, string fromYYYYMMDD)
         {
             InitializeComponent();
+            // Under Mono a MonthCalendar in the default font is too small for its days and
+            // leaves them out; in Arial they fit.
+            this.MCalFrom.Font = new Font("Arial", 8.25f);
+            this.MCalTo.Font = new Font("Arial", 8.25f);
             this.fromYYYYMMDD = fromYYYYMMDD;
             this.frmParent = frmParent;
             // fromYYYYMMDD must hold exactly yyyyMMdd digits. A shorter string or non-digits
