@@ -317,8 +317,8 @@ namespace VistaPlan
             bool XlsPrint;
             XlsNameBase = ExcelOutputFile;
             XlsContent = TBListing.Text;
-            XlsDisplay = false;
-            XlsPrint = true;
+            XlsDisplay = true;
+            XlsPrint = false;
             TransformToExcel myTransformToExcel;
             myTransformToExcel = new TransformToExcel(XlsDir, XlsNameBase, XlsContent, XlsDisplay, XlsPrint, 1, false);
         }
@@ -338,8 +338,8 @@ namespace VistaPlan
             bool XlsPrint;
             XlsNameBase = ExcelOutputFile;
             XlsContent = TBListing.Text;
-            XlsDisplay = true;
-            XlsPrint = false;
+            XlsDisplay = false;
+            XlsPrint = true;
             TransformToExcel myTransformToExcel;
             myTransformToExcel = new TransformToExcel(XlsDir, XlsNameBase, XlsContent, XlsDisplay, XlsPrint, 1, false);
         }
