@@ -41,19 +41,98 @@ namespace VistaPlan
             }
         }
 
-        // placeholders (issue 6)
-        private void préférencesToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void testToolStripMenuItem1_Click(object sender, EventArgs e) { }
-        private void gérerToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void BTPPL_Click(object sender, EventArgs e) { }
-        private void activitésToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void statistiquesToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void rapportMensuelToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void copieToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void calendrierToolStripMenuItem1_Click(object sender, EventArgs e) { }
-        private void helpToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void aProposToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void licenceToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void acheterToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void préférencesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmConfig myCFG = new FrmConfig(this);
+            myCFG.ShowDialog();
+        }
+
+        /// <summary>
+        /// Form1_Closing saves the data, the preferences, the shop and the calendar.
+        /// </summary>
+        private void testToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void gérerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmPPL myFrmPPL = new FrmPPL(this);
+            myFrmPPL.ShowDialog();
+            this.FnFillCBFilter();
+            this.FnShowHideBTPPLBasedOnActiveDate();
+        }
+
+        private void BTPPL_Click(object sender, EventArgs e)
+        {
+            this.gérerToolStripMenuItem_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Opens the presences and absences of the person chosen in the filter (entry k is person
+        /// k-1), else of the first person.
+        /// </summary>
+        private void activitésToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (this.NbrPPL == 0)
+            {
+                MessageBox.Show("Veuillez d'abord ajouter une personne (Gestion du personnel).", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
+            int PPLIndice = 0;
+            if (this.CBFilter.SelectedIndex > 0)
+            {
+                PPLIndice = this.CBFilter.SelectedIndex - 1;
+            }
+            FrmPPLActivity myFrm = new FrmPPLActivity(this, PPLIndice);
+            myFrm.ShowDialog();
+        }
+
+        private void statistiquesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmStats myStats = new FrmStats(this, 0);
+            myStats.ShowDialog();
+        }
+
+        private void rapportMensuelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmStats myStats = new FrmStats(this, 1);
+            myStats.ShowDialog();
+        }
+
+        private void copieToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmCopy myCopy = new FrmCopy(this, this.TabWeekYYYYMMDD[0]);
+            myCopy.ShowDialog();
+        }
+
+        private void calendrierToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            FrmCalendar myCAL = new FrmCalendar(this, this.TabWeekYYYYMMDD[0]);
+            myCAL.ShowDialog();
+        }
+
+        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmTips TIPS = new FrmTips(this);
+            TIPS.ShowDialog();
+        }
+
+        private void aProposToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(Application.ProductName + " version " + Application.ProductVersion, "A propos", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void licenceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmLicence L = new FrmLicence(this);
+            L.ShowDialog();
+        }
+
+        private void acheterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.FnOpenPdf("VistaPlan2011.pdf");
+        }
     }
 }
