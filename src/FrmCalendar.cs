@@ -105,6 +105,8 @@ namespace VistaPlan
             //
             // MCalDay
             //
+            // Under Mono a MonthCalendar in the default font leaves its days out; in Arial they fit.
+            this.MCalDay.Font = new System.Drawing.Font("Arial", 8.25F);
             this.MCalDay.Location = new System.Drawing.Point(9, 9);
             this.MCalDay.MaxSelectionCount = 1;
             this.MCalDay.Name = "MCalDay";

@@ -114,6 +114,8 @@ namespace VistaPlan
             //
             // MCalDays
             //
+            // Under Mono a MonthCalendar in the default font leaves its days out; in Arial they fit.
+            this.MCalDays.Font = new System.Drawing.Font("Arial", 8.25F);
             this.MCalDays.Location = new System.Drawing.Point(9, 36);
             this.MCalDays.MaxSelectionCount = 31;
             this.MCalDays.Name = "MCalDays";

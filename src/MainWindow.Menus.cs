@@ -26,14 +26,15 @@ namespace VistaPlan
         }
 
         /// <summary>
-        /// Opens that PDF of the program's folder with the system's viewer.
+        /// Opens that PDF of the program's folder with the system's viewer, through the system's
+        /// opener xdg-open (Mono's Process.Start tries to run the document itself).
         /// </summary>
         internal void FnOpenPdf(string Name)
         {
             string PdfFile = Path.Combine(Application.StartupPath, Name);
             if (File.Exists(PdfFile))
             {
-                Process.Start(PdfFile);
+                Process.Start("xdg-open", "\"" + PdfFile + "\"");
             }
             else
             {

@@ -693,6 +693,9 @@ namespace VistaPlan
                 this.LBLDayType[i].Location = new System.Drawing.Point(this.DailyPanel[i].Location.X, this.DailyPanel[i].Location.Y - 15);
                 this.LBLDayType[i].BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                 this.LBLDayType[i].BackColor = Color.Khaki;
+                // In the default font the text is too high for this 15 pixel label, and Mono then
+                // draws none of it.
+                this.LBLDayType[i].Font = new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.LBLDayType[i].Click += new EventHandler(LBLDayType_Click);
                 this.LBLDayType[i].Name = "LBLDayType|" + i;
                 if (this.FnReturnIndice(1, this.TabWeekYYYYMMDD[i]) != 999999)
