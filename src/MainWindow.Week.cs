@@ -128,8 +128,11 @@ namespace VistaPlan
             this.NbrPPL--;
             this.myPPL[this.NbrPPL] = null;
 
+            // The blocks are made again before the filter, which may point past the last person,
+            // is filled again.
             this.FnShowPlages();
-            this.FnReorganizePPLLabels(99);
+            this.FnFillCBFilter();
+            this.FnSetFilterViewOnCBFilterIndex(true);
             this.FnRefreshBTPPLHours();
             this.FnValidateHoraire();
             this.FnValidateHoraireHourMax();
@@ -155,7 +158,7 @@ namespace VistaPlan
             this.BTCreatePPL[PPLIndice].Visible = Show;
             this.BTInfoPPL[PPLIndice].Visible = Show;
             this.BTPPLHours[PPLIndice].Visible = Show;
-            this.FnRefreshBTPPLHours();
+            this.FnRefreshBTPPLHoursPerPPL(PPLIndice);
         }
 
         /// <summary>
@@ -184,7 +187,7 @@ namespace VistaPlan
                 }
             }
             this.FnShowPlages();
-            this.FnReorganizePPLLabels(99);
+            this.FnSetFilterViewOnCBFilterIndex(true);
         }
 
         /// <summary>
@@ -195,16 +198,21 @@ namespace VistaPlan
         {
             for (int i = 0; i < this.NbrPPL; i++)
             {
-                float Week = 0f;
-                for (int d = 0; d < MainWindow.NbrDaysPerWeek; d++)
-                {
-                    float Day = this.FnCalculHoursPerDayForPPL(i, this.TabWeekYYYYMMDD[d]);
-                    Week += Day;
-                    this.BTPPLDailyHours[d, i].Text = Day.ToString();
-                    this.BTPPLDailyHours[d, i].Visible = Day != 0 && this.FnCheckPPLInWeek(i);
-                }
-                this.BTPPLHours[i].Text = Week.ToString();
+                this.FnRefreshBTPPLHoursPerPPL(i);
             }
+        }
+
+        private void FnRefreshBTPPLHoursPerPPL(int PPLIndice)
+        {
+            float Week = 0f;
+            for (int d = 0; d < MainWindow.NbrDaysPerWeek; d++)
+            {
+                float Day = this.FnCalculHoursPerDayForPPL(PPLIndice, this.TabWeekYYYYMMDD[d]);
+                Week += Day;
+                this.BTPPLDailyHours[d, PPLIndice].Text = Day.ToString();
+                this.BTPPLDailyHours[d, PPLIndice].Visible = Day != 0 && this.FnCheckPPLInWeek(PPLIndice);
+            }
+            this.BTPPLHours[PPLIndice].Text = Week.ToString();
         }
         #endregion
 
@@ -244,7 +252,8 @@ namespace VistaPlan
 
         /// <summary>
         /// Puts every block of the shown week on screen again: each plage of a shown day in its
-        /// column at its stored place and size, each plage not placed yet in the waiting stack.
+        /// column at its stored place and size, each plage not placed yet in the waiting stack;
+        /// the filter then hides the blocks of the others.
         /// </summary>
         internal void FnShowPlages()
         {
@@ -273,6 +282,7 @@ namespace VistaPlan
                     }
                 }
             }
+            this.FnSetFilterViewOnCBFilterIndex(false);
         }
 
         /// <summary>

@@ -184,7 +184,7 @@ namespace VistaPlan.Tests
         }
 
         [Fact]
-        public void TheFilterShowsOnlyTheChosenPersonsBlocks()
+        public void TheFilterShowsOnlyTheChosenPersonsBlocksAndOutlivesTheirDeletion()
         {
             MainWindow Main = TwoPersons();
             Block(Main, 0, "20270105", "0900", "1000");
@@ -194,6 +194,11 @@ namespace VistaPlan.Tests
             Assert.Equal(new[] { false, true }, new[] { Main.myPPLLabel[0, 0].Visible, Main.myPPLLabel[1, 0].Visible });
             Main.CBFilter.SelectedIndex = 0;
             Assert.Equal(new[] { true, true }, new[] { Main.myPPLLabel[0, 0].Visible, Main.myPPLLabel[1, 0].Visible });
+
+            Main.CBFilter.SelectedIndex = 2;
+            Main.FnDelPPL("1");
+            Assert.Equal(0, Main.CBFilter.SelectedIndex);
+            Assert.True(Main.myPPLLabel[0, 0].Visible);
         }
 
         [Fact]
