@@ -39,8 +39,8 @@ namespace VistaPlan
         {
             LBLStatus.Text = "";
             // Rejects a destination that starts on the source day, or a destination range whose
-            // start is before the source start and whose end is after it.
-            if (MCalFrom.SelectionStart == MCalTo.SelectionStart || (this.MCalFrom.SelectionStart > this.MCalTo.SelectionStart && this.MCalFrom.SelectionStart < this.MCalTo.SelectionEnd))
+            // start is before the source start and whose end is on it or after it.
+            if (MCalFrom.SelectionStart == MCalTo.SelectionStart || (this.MCalFrom.SelectionStart > this.MCalTo.SelectionStart && this.MCalFrom.SelectionStart <= this.MCalTo.SelectionEnd))
             {
                 MessageBox.Show("Veuillez choisir des dates différentes de la source: " + MCalFrom.SelectionStart.ToString("dd/MM/yyyy"), "Attention", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -78,7 +78,7 @@ namespace VistaPlan
                 return;
             }
             //copie plusieurs jours à plusieurs jours
-            if (fromStart < fromEnd && toStart < toEnd && fromEnd < toStart && ((fromEnd - fromStart) == (fromEnd - fromStart)))
+            if (fromStart < fromEnd && toStart < toEnd && fromEnd < toStart && ((this.MCalFrom.SelectionEnd - this.MCalFrom.SelectionStart) == (this.MCalTo.SelectionEnd - this.MCalTo.SelectionStart)))
             {
                 this.LBLStatus.Text = "Copie en cours";
 

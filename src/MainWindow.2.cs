@@ -706,7 +706,7 @@ namespace VistaPlan
             while (!TOUVE && iterH < myConfig.NbrInterval)
             {
                 if (karta.Location.Y + karta.Height > LBLHours[iterB, iterH].Location.Y &&
-                    karta.Location.Y + karta.Height < LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Height)
+                    karta.Location.Y + karta.Height <= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Height)
                 {
                     if (myPPL[PPLIndice].myPlage[PlageIndice] != null)
                         myPPL[PPLIndice].myPlage[PlageIndice].HHMMStop = LBLHours[iterB, iterH].Name.Split('|')[2];
@@ -727,10 +727,9 @@ namespace VistaPlan
                 iterH++;
 
             }
-            // Only the final loop can leave iterH equal to NbrInterval, and only when it finishes
-            // without a match. In that case the block's bottom is past every label, so the last
-            // interval's end time is used. If the third loop matched, iterH is 0 here.
-            if (iterH == myConfig.NbrInterval)
+            // When no label matched, the block's bottom is past every label, so the last
+            // interval's end time is used.
+            if (!TOUVE)
             {
                 iterH = myConfig.NbrInterval - 1;
                 if (myPPL[PPLIndice].myPlage[PlageIndice] != null)

@@ -384,8 +384,8 @@ namespace VistaPlan
         }
 
         /// <summary>
-        /// Moves the blocks of the day (99 = every day) right, all by the same step, until none
-        /// covers the hour text.
+        /// Moves each block of the day (99 = every day) that covers the hour text to just right
+        /// of it; the others stay where they are.
         /// </summary>
         internal void FnCheckThatLabelAreNotMaskingHours(int Day)
         {
@@ -393,13 +393,12 @@ namespace VistaPlan
             {
                 if (Day == 99 || Day == d)
                 {
-                    List<Control> Labels = this.FnReturnPlageLabels(d, true);
-                    int Shift = Labels.Count == 0 ? 0 : this.FnReturnHoursTextWidth(d) - Labels.Min(C => C.Left);
-                    foreach (Control C in Labels)
+                    int Right = this.FnReturnHoursTextWidth(d);
+                    foreach (Control C in this.FnReturnPlageLabels(d, true))
                     {
-                        if (Shift > 0)
+                        if (C.Left < Right)
                         {
-                            C.Left += Shift;
+                            C.Left = Right;
                             this.FnStorePlageGeometry(C);
                         }
                     }

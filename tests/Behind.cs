@@ -64,11 +64,18 @@ namespace VistaPlan.Tests
             return Main;
         }
 
+        /// <summary>
+        /// Closes the last MainWindow, which saves its data, and any form a failed test left open.
+        /// </summary>
         private static void Close()
         {
             if (Last != null && !Last.IsDisposed)
             {
                 Last.Close();
+            }
+            foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
+            {
+                F.Close();
             }
         }
 

@@ -162,6 +162,46 @@ namespace VistaPlan.Tests
         }
 
         [Fact]
+        public void ABlockEndingOnARowsLowerLineOrBelowTheLastRowEndsThere()
+        {
+            MainWindow Main = TwoPersons();
+            Main.BTCreatePPL[0].PerformClick();
+            Main.BTCreatePPL[1].PerformClick();
+            Drag(Main, Main.myPPLLabel[0, 0], At(Main, 1, "2330"));
+            Control L = Main.myPPLLabel[1, 0];
+            Drag(Main, L, At(Main, 2, "2200"));
+            Mouse(Main, "PlageLabel_MouseDown", L, 5, L.Height - 2);
+            L.Height = Row(Main, "2330").Bottom + 20 - L.Top;
+            Mouse(Main, "PlageLabel_MouseUp", L, 5, L.Height - 2);
+
+            Assert.Equal("20270105:2330-2400", Plages(Main, 0));
+            Assert.Equal("20270106:2200-2400", Plages(Main, 1));
+
+            // A lower edge on the line between two rows ends at the upper one.
+            Mouse(Main, "PlageLabel_MouseDown", L, 5, L.Height - 2);
+            L.Height = Row(Main, "2230").Bottom - L.Top;
+            Mouse(Main, "PlageLabel_MouseUp", L, 5, L.Height - 2);
+            Assert.Equal("20270106:2200-2300", Plages(Main, 1));
+        }
+
+        [Fact]
+        public void ABlockDroppedOverTheHourTextMovesRightOfItAndTheOthersStay()
+        {
+            MainWindow Main = TwoPersons();
+            Main.BTCreatePPL[1].PerformClick();
+            Control Other = Main.myPPLLabel[1, 0];
+            Drag(Main, Other, At(Main, 1, "0900"));
+            int Left = Other.Left;
+            Main.BTCreatePPL[0].PerformClick();
+            Control L = Main.myPPLLabel[0, 0];
+
+            Drag(Main, L, new Point(Column(Main, 1).Left + 10, At(Main, 1, "1000").Y));
+
+            Assert.Equal(TextRenderer.MeasureText(Row(Main, "1000").Text, Row(Main, "1000").Font).Width, L.Left);
+            Assert.Equal(Left, Other.Left);
+        }
+
+        [Fact]
         public void TheNavigationButtonsShowTheWeekAndItsBlocks()
         {
             MainWindow Main = TwoPersons();
@@ -219,7 +259,7 @@ namespace VistaPlan.Tests
             Assert.Single(Labels(Main, 2));
         }
 
-        private static void Copy(MainWindow Main, DateTime From, DateTime FromEnd, DateTime To, DateTime ToEnd, int PPLFrom, int PPLTo)
+        private static string Copy(MainWindow Main, DateTime From, DateTime FromEnd, DateTime To, DateTime ToEnd, int PPLFrom, int PPLTo)
         {
             FrmCopy F = new FrmCopy(Main, From.ToString("yyyyMMdd"));
             F.Show();
@@ -229,6 +269,7 @@ namespace VistaPlan.Tests
             ((ComboBox)Behind.Field(F, "CBTo")).SelectedIndex = PPLTo;
             Behind.Click(F, "BTCopy_Click");
             F.Close();
+            return ((Label)Behind.Field(F, "LBLStatus")).Text;
         }
 
         [Fact]
@@ -261,6 +302,19 @@ namespace VistaPlan.Tests
             Assert.Contains("20270110:0900-1000", Plages(Main, 0));
             Assert.Contains("20270110:0900-1000", Plages(Main, 1));
             Assert.Equal(2, Labels(Main, 6).Length);
+        }
+
+        [Fact]
+        public void CopiesOntoTheirSourceOrOntoARangeOfAnotherLengthCopyNothing()
+        {
+            MainWindow Main = TwoPersons();
+            Block(Main, 0, "20270105", "0900", "1000");
+            Block(Main, 0, "20270106", "1400", "1500");
+
+            Copy(Main, new DateTime(2027, 1, 6), new DateTime(2027, 1, 6), new DateTime(2027, 1, 5), new DateTime(2027, 1, 6), 0, 0);
+            Assert.StartsWith("Veuillez choisir des dates différentes de la source", Behind.Messages.Single());
+            Assert.Equal("Sélection incorrecte", Copy(Main, new DateTime(2027, 1, 5), new DateTime(2027, 1, 6), new DateTime(2027, 1, 29), new DateTime(2027, 1, 31), 0, 0));
+            Assert.Equal("20270105:0900-1000 20270106:1400-1500", Plages(Main, 0));
         }
 
         [Fact]
