@@ -362,8 +362,7 @@ namespace VistaPlan
 
         private void BTColor_Click(object sender, EventArgs e) {
             // The flag is set before the dialog opens, so it stays set even when the dialog is
-            // cancelled. In that case the saved colour is whatever ColorDialog.Color already
-            // holds.
+            // cancelled. In that case the colour shown, which is saved, stays as it was.
             this.BTColorClicked = true;
             if (this.ColorDialog.ShowDialog() == DialogResult.OK) {
                 this.BTColor.BackColor = this.ColorDialog.Color;
@@ -376,12 +375,12 @@ namespace VistaPlan
             }
             else {
                 this.FnRemoveDoublePoint();
-                // The colour comes from the dialog, not from BTColor.BackColor. For example, red
-                // gives a=255, r=255, g=0, b=0 and the string "255:255:0:0".
-                this.a = this.ColorDialog.Color.A;
-                this.r = this.ColorDialog.Color.R;
-                this.g = this.ColorDialog.Color.G;
-                this.b = this.ColorDialog.Color.B;
+                // The colour is the one BTColor shows. For example, red gives a=255, r=255, g=0,
+                // b=0 and the string "255:255:0:0".
+                this.a = this.BTColor.BackColor.A;
+                this.r = this.BTColor.BackColor.R;
+                this.g = this.BTColor.BackColor.G;
+                this.b = this.BTColor.BackColor.B;
                 string myColor = this.a + ":" + this.r + ":" + this.g + ":" + this.b;
 
 
@@ -531,6 +530,7 @@ namespace VistaPlan
                 this.FnFillCB(this.CBPPL);
                 this.frmParent.FnFillCBFilter();
                 this.FnClearData();
+                this.CBPPL.SelectedIndex = 0;
             }
         }
 

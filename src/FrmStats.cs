@@ -180,8 +180,8 @@ namespace VistaPlan
                         if (frmParent.FnCheckIfClosedDay(myTempDate.ToString("yyyyMMdd")))
                             HolidaysAtWork++;
                     }
-                    // Types "2" to "5" each have their own counter. Every non-empty type, these
-                    // included, also adds to NbrWorkingDaysTemp. An empty type counts nowhere.
+                    // Types "2" to "5" each have their own counter. Types "1" (Absent) to "5" also
+                    // add to NbrWorkingDaysTemp. Présent ("0") and an empty type count nowhere.
                     if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "2")
                     {
                         NbrAbsDays++;
@@ -202,7 +202,7 @@ namespace VistaPlan
                         NbrConTechnDays++;
                         NbrWorkingDaysTemp++;
                     }
-                    else if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) != string.Empty)
+                    else if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "1")
                     {
                         NbrWorkingDaysTemp++;
                     }
@@ -268,12 +268,15 @@ namespace VistaPlan
             else
                 myFont = new Font("Courier New", 6, FontStyle.Regular, GraphicsUnit.Point);
             Graphics g = e.Graphics;
+            // Drawn in points, the margins (1/100 inch) turned into points, as FrmListing does:
+            // under Mono, text drawn in the default unit is placed and spaced 100/72 too large.
+            g.PageUnit = GraphicsUnit.Point;
             string myTextLine = myReader.ReadLine();
-            float LinesPerPage = e.MarginBounds.Height / myFont.GetHeight(e.Graphics);
+            float LinesPerPage = e.MarginBounds.Height * 0.72f / myFont.GetHeight(e.Graphics);
             float x;
             float y;
-            x = e.MarginBounds.Left;
-            y = e.MarginBounds.Top;
+            x = e.MarginBounds.Left * 0.72f;
+            y = e.MarginBounds.Top * 0.72f;
             // Above 60 lines the margins are ignored and drawing starts at (10,10) to gain room.
             if (NbrLines > 60)
             {

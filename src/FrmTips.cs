@@ -50,7 +50,7 @@ namespace VistaPlan
                 "\r\n" +
                 "6. Navigation et préférences" + "\r\n" +
                 "   \"<--\" et \"-->\" changent de semaine, \"<----\" et \"---->\" de mois, \"o\" revient à aujourd'hui." + "\r\n" +
-                "   Fichier > Préférences (F8) : pays, premier jour de la semaine, heures de la journée, alertes," + "\r\n" +
+                "   Fichier > Préférences (F8) : premier jour de la semaine, heures de la journée, alertes," + "\r\n" +
                 "   et le point de vente (aussi par un clic sur l'en-tête)." + "\r\n" +
                 "   Cette aide s'ouvre à tout moment par la touche F1.";
         }

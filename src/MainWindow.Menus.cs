@@ -62,6 +62,7 @@ namespace VistaPlan
             myFrmPPL.ShowDialog();
             this.FnFillCBFilter();
             this.FnShowHideBTPPLBasedOnActiveDate();
+            this.FnValidateHoraireHourMax();
         }
 
         private void BTPPL_Click(object sender, EventArgs e)

@@ -92,6 +92,7 @@ namespace VistaPlan
             FrmPPL myFrmPPL = new FrmPPL(this, this.FnReturnIndice(0, ((Button)sender).Name.Split('|')[1]));
             myFrmPPL.ShowDialog();
             this.FnFillCBFilter();
+            this.FnValidateHoraireHourMax();
         }
 
         /// <summary>

@@ -195,6 +195,31 @@ namespace VistaPlan.Tests
         }
 
         [Fact]
+        public void AWeeklyMaximumChangedInTheStaffFormCountsAtOnce()
+        {
+            MainWindow Main = Start();
+            Main.myConfig.AlertPPLMaxHourWeek = true;
+            Main.myPPL[0].MaxHourWeek = 4;
+            Add(Main, 0, "20250128", "0800", "1300");
+            Assert.Equal(Color.Red, HoursOK(Main));
+            Func<Action, decimal, Color> Staff = (Open, Max) =>
+            {
+                Behind.When<FrmPPL>(F =>
+                {
+                    ((ComboBox)Behind.Field(F, "CBPPL")).SelectedIndex = 1;
+                    ((NumericUpDown[,])Behind.Field(F, "NumUD"))[1, 9].Value = Max;
+                    Behind.Click(F, "BTAdd_Click");
+                    F.Close();
+                });
+                Open();
+                return ((Button)Behind.Field(Main, "BTHoursBeyondMax")).BackColor;
+            };
+
+            Assert.Equal(Color.Green, Staff(() => Behind.Click(Main, "BTInfoPPL_Click", Main.BTInfoPPL[0]), 5));
+            Assert.Equal(Color.Red, Staff(() => Behind.Click(Main, "gérerToolStripMenuItem_Click"), 4.5m));
+        }
+
+        [Fact]
         public void HListsTheDaysBlocksAndTotalsAndItsExcelButtonOpensTheSheet()
         {
             MainWindow Main = Start(true);
@@ -339,6 +364,8 @@ namespace VistaPlan.Tests
             Main.myPPL[0].FnSetActivity(Y + "0124", "3");
             Main.myPPL[0].FnSetActivity(Y + "0127", "4");
             Main.myPPL[0].FnSetActivity(Y + "0128", "5");
+            Main.myPPL[0].FnSetActivity(Y + "0129", "0");
+            Main.myPPL[0].FnSetActivity(Y + "0130", "1");
 
             FrmStats S = new FrmStats(Main, 0);
             S.Show();
@@ -347,12 +374,12 @@ namespace VistaPlan.Tests
             Behind.Click(S, "BTGen_Click");
             string Text = ((TextBox)Behind.Field(S, "TBListing")).Text.ToUpper();
             int Sundays = new DateTime(Y, 1, 1).DayOfWeek == DayOfWeek.Sunday ? 2 : 1;
-            Assert.Contains("JEAN DUPONT  :  3  :  " + Sundays + "  :  1  :  5  :  2  :  1  :  1  :  1  ", Text);
+            Assert.Contains("JEAN DUPONT  :  3  :  " + Sundays + "  :  1  :  6  :  2  :  1  :  1  :  1  ", Text);
             Assert.Contains("MARIE MARTIN :  0  :  0  :  0  :  0  :  0  :  0  :  0  :  0  ", Text);
 
             string Log = Handed(() => Behind.Click(S, "TSBPrintExcel_Click"));
             Assert.StartsWith("lp ", Log);
-            Assert.Contains("JEAN DUPONT;3;" + Sundays + ";1;5;2;1;1;1", File.ReadAllText(Log.Substring(3).Trim()).ToUpper());
+            Assert.Contains("JEAN DUPONT;3;" + Sundays + ";1;6;2;1;1;1", File.ReadAllText(Log.Substring(3).Trim()).ToUpper());
             Assert.StartsWith("xdg-open ", Handed(() => Behind.Click(S, "TSBOpenExcel_Click")));
             S.Close();
         }

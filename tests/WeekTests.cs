@@ -99,7 +99,7 @@ namespace VistaPlan.Tests
             F.Show();
             Person(F, "Dupont", "Jean", "");
             Behind.Click(F, "BTAdd_Click");
-            ((ColorDialog)Behind.Field(F, "ColorDialog")).Color = Color.Blue;
+            ((Button)Behind.Field(F, "BTColor")).BackColor = Color.Blue;
             Person(F, "Martin", "Anne", "Nanou");
             Behind.Click(F, "BTAdd_Click");
 
@@ -131,6 +131,12 @@ namespace VistaPlan.Tests
             Assert.Equal(1, Main.NbrPPL);
             Assert.Equal("Anouk", Main.myPPL[0].NickName);
             Assert.Equal(new[] { "Anouk" }, ((FlowLayoutPanel)Behind.Field(Main, "FLPBasePPL")).Controls.OfType<Button>().Where(B => B.Name.StartsWith("BTCreatePPL")).Select(B => B.Text));
+
+            // Right after a deletion a new person is added, in the red the form shows.
+            Person(F, "Leroy", "Paul", "");
+            Behind.Click(F, "BTAdd_Click");
+            Assert.Equal("Paul", Main.BTCreatePPL[1].Text);
+            Assert.Equal(Color.Red.ToArgb(), Main.BTCreatePPL[1].BackColor.ToArgb());
         }
 
         [Fact]
