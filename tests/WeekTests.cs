@@ -29,8 +29,16 @@ namespace VistaPlan.Tests
         /// </summary>
         private static void Stretch(MainWindow Main, Control L, string HHMM)
         {
+            StretchTo(Main, L, Row(Main, HHMM).Bottom - 2);
+        }
+
+        /// <summary>
+        /// Pulls the lower edge of the block to Bottom (day-column coordinates).
+        /// </summary>
+        private static void StretchTo(MainWindow Main, Control L, int Bottom)
+        {
             Mouse(Main, "PlageLabel_MouseDown", L, 5, L.Height - 2);
-            L.Height = Row(Main, HHMM).Bottom - 2 - L.Top;
+            L.Height = Bottom - L.Top;
             Mouse(Main, "PlageLabel_MouseUp", L, 5, L.Height - 2);
         }
 
@@ -176,17 +184,13 @@ namespace VistaPlan.Tests
             Drag(Main, Main.myPPLLabel[0, 0], At(Main, 1, "2330"));
             Control L = Main.myPPLLabel[1, 0];
             Drag(Main, L, At(Main, 2, "2200"));
-            Mouse(Main, "PlageLabel_MouseDown", L, 5, L.Height - 2);
-            L.Height = Row(Main, "2330").Bottom + 20 - L.Top;
-            Mouse(Main, "PlageLabel_MouseUp", L, 5, L.Height - 2);
+            StretchTo(Main, L, Row(Main, "2330").Bottom + 20);
 
             Assert.Equal("20270105:2330-2400", Plages(Main, 0));
             Assert.Equal("20270106:2200-2400", Plages(Main, 1));
 
             // A lower edge on the line between two rows ends at the upper one.
-            Mouse(Main, "PlageLabel_MouseDown", L, 5, L.Height - 2);
-            L.Height = Row(Main, "2230").Bottom - L.Top;
-            Mouse(Main, "PlageLabel_MouseUp", L, 5, L.Height - 2);
+            StretchTo(Main, L, Row(Main, "2230").Bottom);
             Assert.Equal("20270106:2200-2300", Plages(Main, 1));
         }
 
