@@ -699,6 +699,14 @@ namespace VistaPlan
                 }
                 iterH++;
             }
+            // When no label matched, the block's top is below every label, so the last
+            // interval's start time is used.
+            if (!TOUVE)
+            {
+                iterH = myConfig.NbrInterval - 1;
+                if (myPPL[PPLIndice].myPlage[PlageIndice] != null)
+                    myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart = LBLHours[iterB, iterH].Name.Split('|')[1];
+            }
             // TOUVE is reset so the stop search runs on its own. The stop is taken from the label
             // that contains the block's bottom edge, or from the label just above a gap.
             TOUVE = false;

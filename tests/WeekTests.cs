@@ -192,6 +192,13 @@ namespace VistaPlan.Tests
             // A lower edge on the line between two rows ends at the upper one.
             StretchTo(Main, L, Row(Main, "2230").Bottom);
             Assert.Equal("20270106:2200-2300", Plages(Main, 1));
+
+            // A top in the strip under the last row starts in that row.
+            Main.BTCreatePPL[0].PerformClick();
+            Drag(Main, Main.myPPLLabel[0, 1], new Point(Column(Main, 3).Left + 70, Column(Main, 3).Top + Row(Main, "2330").Bottom + 1));
+            Assert.True(Row(Main, "2330").Bottom + 1 < Column(Main, 3).Height);
+            Assert.Equal("20270105:2330-2400 20270107:2330-2400", Plages(Main, 0));
+            Assert.Equal("0,5", Main.BTPPLDailyHours[3, 0].Text);
         }
 
         [Fact]
