@@ -396,6 +396,7 @@ namespace VistaPlan
          }
          FrmListing frmlisting = new FrmListing(TxtToShow, false);
          frmlisting.ShowDialog();
+         frmlisting.Dispose();
       }
 
       private void CKBFixedWidth_CheckedChanged(object sender, EventArgs e)

@@ -372,6 +372,8 @@ namespace VistaPlan
         private void BTAdd_Click(object sender, EventArgs e) {
             if (this.TBDetail[0, 1].Text == "" || this.TBDetail[0, 2].Text == "") {
                 MessageBox.Show("Veuillez introduire un nom et prénom", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                // The editor keeps what was typed, so the user can complete it.
+                return;
             }
             else {
                 this.FnRemoveDoublePoint();
@@ -569,9 +571,11 @@ namespace VistaPlan
                         else if (((CheckBox)c).Checked == false) { tmpTxt += " : NON"; }
                     }
                     else if (c.GetType().Name.ToString() == "NumericUpDown") {
-                        // A zero value prints as blanks instead of 0.
-                        if ((decimal)((NumericUpDown)c).Value == 0) { tmpTxt += " :          KM"; }
-                        else { tmpTxt += " : " + ((NumericUpDown)c).Value + " KM"; }
+                        // A zero value prints as blanks instead of 0. The distance is in KM, the
+                        // maximum hours in hours.
+                        string Unit = c == this.NumUD[0, 16] ? " KM" : " h";
+                        if ((decimal)((NumericUpDown)c).Value == 0) { tmpTxt += " :         " + Unit; }
+                        else { tmpTxt += " : " + ((NumericUpDown)c).Value + Unit; }
                     }
 
                 }
@@ -579,6 +583,7 @@ namespace VistaPlan
             tmpTxt = tmpTxt.Replace("COULEUR", "");
             FrmListing myFrm = new FrmListing(tmpTxt, false);
             myFrm.ShowDialog();
+            myFrm.Dispose();
         }
 
         private void TSBList_Click(object sender, EventArgs e) {

@@ -130,14 +130,15 @@ namespace VistaPlan
             int FirstUserNumber;
             int LastUserNumber;
             // Entry 0 is the "TOUS" item, so a person's index is the combo index minus one.
-            // Choosing entry 0 runs from person 0 up to NbrPPL.
+            // Choosing entry 0 runs from person 0 up to NbrPPL. The names are padded to the
+            // longest one either way.
             FirstUserNumber = CBPPL.SelectedIndex;
             LastUserNumber = CBPPL.SelectedIndex;
+            NameLength = FnCalculateNameLenght();
             if (FirstUserNumber == 0)
             {
                 FirstUserNumber = 0;
                 LastUserNumber = frmParent.NbrPPL;
-                NameLength = FnCalculateNameLenght();
             }
             else
             {
@@ -180,9 +181,10 @@ namespace VistaPlan
                         if (frmParent.FnCheckIfClosedDay(myTempDate.ToString("yyyyMMdd")))
                             HolidaysAtWork++;
                     }
-                    // Types "2" to "5" each have their own counter. Types "1" (Absent) to "5" also
-                    // add to NbrWorkingDaysTemp. Présent ("0") and an empty type count nowhere.
-                    if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "2")
+                    // Types "1" (Absent), "2" (Maladie), "3" (Congé), "4" (Chomage Technique) and
+                    // "5" (Petit chomage) each have their own counter and also add to
+                    // NbrWorkingDaysTemp. Présent ("0") and an empty type count nowhere.
+                    if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "1")
                     {
                         NbrAbsDays++;
                         NbrWorkingDaysTemp++;
@@ -192,18 +194,19 @@ namespace VistaPlan
                         NbrCongDays++;
                         NbrWorkingDaysTemp++;
                     }
-                    else if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "4")
+                    else if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "2")
                     {
                         NbrMaladieDays++;
                         NbrWorkingDaysTemp++;
                     }
-                    else if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "5")
+                    else if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "4")
                     {
                         NbrConTechnDays++;
                         NbrWorkingDaysTemp++;
                     }
-                    else if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "1")
+                    else if (frmParent.myPPL[cptPPL].FnReturnActivityTypeID(myTempDate.ToString("yyyyMMdd")) == "5")
                     {
+                        NbrPetitConDays++;
                         NbrWorkingDaysTemp++;
                     }
                     myTempDate = myTempDate.AddDays(1);
@@ -214,8 +217,8 @@ namespace VistaPlan
                 // PadRight(3) keeps columns aligned for counts of up to three digits. Longer
                 // counts shift the columns that follow.
                 TBListing.Text += "\r\n" + Name + @" :  " + NbrWorkingDays.ToString().PadRight(3, ' ') + @":  " +
-                SundayAtWork.ToString().PadRight(3, ' ') + @":  " + HolidaysAtWork.ToString().PadRight(3, ' ') + @":  " + NbrWorkingDaysTemp.ToString().PadRight(3, ' ') + @":  " + NbrCongDays.ToString().PadRight(3, ' ') + @":  " +
-                NbrAbsDays.ToString().PadRight(3, ' ') + @":  " + NbrMaladieDays.ToString().PadRight(3, ' ') + @":  " + NbrConTechnDays.ToString().PadRight(3, ' ');
+                SundayAtWork.ToString().PadRight(3, ' ') + @":  " + HolidaysAtWork.ToString().PadRight(3, ' ') + @":  " + NbrAbsDays.ToString().PadRight(3, ' ') + @":  " + NbrCongDays.ToString().PadRight(3, ' ') + @":  " +
+                NbrMaladieDays.ToString().PadRight(3, ' ') + @":  " + NbrConTechnDays.ToString().PadRight(3, ' ') + @":  " + NbrPetitConDays.ToString().PadRight(3, ' ');
             }
 
             TBListing.Text += "\r\n".PadRight(headerLenght, '-');
@@ -283,13 +286,17 @@ namespace VistaPlan
                 y = 10;
                 x = 10;
             }
-            for (int H = 0; H < NbrLines; H++)
+            // A full page stops before reading on, so the next page starts with the next line.
+            for (int H = 0; H < NbrLines && myTextLine != null; H++)
             {
                 float LineY = y + myFont.GetHeight(e.Graphics) * (float)H;
                 g.DrawString(myTextLine, myFont, Brushes.Black, x, LineY, new StringFormat());
+                if (H + 1 >= (int)LinesPerPage)
+                    break;
                 myTextLine = myReader.ReadLine();
             }
-            e.HasMorePages = false;
+            e.HasMorePages = myReader.Peek() != -1;
+            myFont.Dispose();
         }
 
         private void TSBPrint_Click(object sender, EventArgs e)

@@ -162,8 +162,8 @@ namespace VistaPlan
             //Copier d'une PPL vers toutes les PPL
             for (Int32 iter1 = PPLFrom; fonctionnement == 2 && iter1 == PPLFrom; iter1++)
             {
-                // One-to-all mode also copies onto the source person, so when from and to are the
-                // same day that person's target shifts were cleared above and are rebuilt here.
+                // One-to-all mode also copies onto the source person. FrmCopy refuses a target on
+                // the source day, whose shifts the clearing above would already have removed.
                 for (Int32 iter2 = 0; fonctionnement == 2 && iter2 < NbrPPL; iter2++)
                 {
                     for (Int32 iter3 = 0; iter3 < myPPL[iter1].NbrPlage; iter3++)
@@ -232,11 +232,10 @@ namespace VistaPlan
             {
                 affichageRefresh = true;
             }
-            // A refresh is done if either end of the target range falls in the shown week. A range
-            // that covers the whole week but starts and ends outside it does not trigger a
-            // refresh.
+            // A refresh is done if the target range meets the shown week, also when it covers
+            // the whole week and starts and ends outside it.
             if (Int32.Parse(toYYYYMMDDSto) >= Int32.Parse(TabWeekYYYYMMDD[0]) &&
-                Int32.Parse(toYYYYMMDDSto) <= Int32.Parse(TabWeekYYYYMMDD[6]))
+                Int32.Parse(toYYYYMMDDSta) <= Int32.Parse(TabWeekYYYYMMDD[6]))
             {
                 affichageRefresh = true;
             }
@@ -418,8 +417,9 @@ namespace VistaPlan
             {
                 affichageRefresh = true;
             }
+            // A refresh is done if the target range meets the shown week.
             if (Int32.Parse(toYYYYMMDDSto) >= Int32.Parse(TabWeekYYYYMMDD[0]) &&
-                Int32.Parse(toYYYYMMDDSto) <= Int32.Parse(TabWeekYYYYMMDD[6]))
+                Int32.Parse(toYYYYMMDDSta) <= Int32.Parse(TabWeekYYYYMMDD[6]))
             {
                 affichageRefresh = true;
             }
@@ -763,9 +763,8 @@ namespace VistaPlan
                     karta.Text = "";
                 }
 
-                // A new ToolTip is made on every move.
-                ToolTip tt = new ToolTip();
-                tt.SetToolTip(karta, myPPL[PPLIndice].FName + " " + myPPL[PPLIndice].LName + " - " + myPPL[PPLIndice].NickName + " \r\n" +
+                // One ToolTip serves every block; each move replaces the block's text.
+                TTPlage.SetToolTip(karta, myPPL[PPLIndice].FName + " " + myPPL[PPLIndice].LName + " - " + myPPL[PPLIndice].NickName + " \r\n" +
                       "[ " + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart + "-" + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStop + "]");
             }
         }

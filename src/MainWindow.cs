@@ -46,6 +46,7 @@ namespace VistaPlan
         private Control OldParent;
         private ToolTip TTBTCopyDay;
         private ToolTip TTBTClearDay;
+        private ToolTip TTPlage = new ToolTip();
         private DateTime Today;
         private bool bIsResizing;
         private Point oldPoint;
@@ -415,8 +416,8 @@ namespace VistaPlan
             {
                 int i = 0;
 
-                // Only minutes 15, 30 and 45 shift the first slot; any other minute value starts
-                // on the full hour.
+                // Only minutes 15, 30 and 45 shift the first slot, by that many quarter hours
+                // turned into intervals; any other minute value starts on the full hour.
                 if (this.myConfig.StartHourDay.Substring(2, 2).Contains("15"))
                 {
                     i = 1;
@@ -429,6 +430,7 @@ namespace VistaPlan
                 {
                     i = 3;
                 }
+                i = i * 15 / int.Parse(this.myConfig.Interval);
 
                 for (int j = 0; j < myConfig.NbrInterval; j++)
                 {

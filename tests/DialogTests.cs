@@ -109,8 +109,8 @@ namespace VistaPlan.Tests
             ((DateTimePicker)Behind.Field(S, "DTPStart")).Value = new DateTime(2030, 4, 1);
             ((DateTimePicker)Behind.Field(S, "DTPStop")).Value = new DateTime(2030, 4, 30);
             Behind.Click(S, "BTGen_Click");
-            // Columns A (every day with an absence), C (Congé), M (Maladie).
-            Assert.Contains(":  4  :  1  :  3  :", ((TextBox)Behind.Field(S, "TBListing")).Text);
+            // Columns A (Absent), C (Congé), M (Maladie).
+            Assert.Contains(":  0  :  1  :  3  :", ((TextBox)Behind.Field(S, "TBListing")).Text);
             S.Close();
         }
 

@@ -374,12 +374,12 @@ namespace VistaPlan.Tests
             Behind.Click(S, "BTGen_Click");
             string Text = ((TextBox)Behind.Field(S, "TBListing")).Text.ToUpper();
             int Sundays = new DateTime(Y, 1, 1).DayOfWeek == DayOfWeek.Sunday ? 2 : 1;
-            Assert.Contains("JEAN DUPONT  :  3  :  " + Sundays + "  :  1  :  6  :  2  :  1  :  1  :  1  ", Text);
+            Assert.Contains("JEAN DUPONT  :  3  :  " + Sundays + "  :  1  :  1  :  2  :  1  :  1  :  1  ", Text);
             Assert.Contains("MARIE MARTIN :  0  :  0  :  0  :  0  :  0  :  0  :  0  :  0  ", Text);
 
             string Log = Handed(() => Behind.Click(S, "TSBPrintExcel_Click"));
             Assert.StartsWith("lp ", Log);
-            Assert.Contains("JEAN DUPONT;3;" + Sundays + ";1;6;2;1;1;1", File.ReadAllText(Log.Substring(3).Trim()).ToUpper());
+            Assert.Contains("JEAN DUPONT;3;" + Sundays + ";1;1;2;1;1;1", File.ReadAllText(Log.Substring(3).Trim()).ToUpper());
             Assert.StartsWith("xdg-open ", Handed(() => Behind.Click(S, "TSBOpenExcel_Click")));
             S.Close();
         }

@@ -117,13 +117,24 @@ namespace VistaPlan.Tests
             Block(Main, 1, "20270105", "0900", "1000");
             Block(Main, 1, "20270108", "0900", "1000");
 
+            // A colour picked for Jean, then Anne chosen: her colour stays, as after a cancelled
+            // colour dialog. Saved without her name, the editor keeps her and what was typed.
+            ((ComboBox)Behind.Field(F, "CBPPL")).SelectedIndex = 1;
+            ((ColorDialog)Behind.Field(F, "ColorDialog")).Color = Color.Green;
+            typeof(FrmPPL).GetField("BTColorClicked", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, true);
             ((ComboBox)Behind.Field(F, "CBPPL")).SelectedIndex = 2;
+            Person(F, "", "Anne", "Anouk");
+            Behind.Click(F, "BTAdd_Click");
+            Assert.Equal("Veuillez introduire un nom et prénom", Behind.Messages.Single());
+            Assert.Equal(2, ((ComboBox)Behind.Field(F, "CBPPL")).SelectedIndex);
+            Assert.Equal("Anouk", ((TextBox[,])Behind.Field(F, "TBDetail"))[0, 6].Text);
             Person(F, "Martin", "Anne", "Anouk");
             ((CheckBox)Behind.Field(F, "CKBActive")).Checked = false;
             ((DateTimePicker[,])Behind.Field(F, "DTP"))[1, 1].Value = new DateTime(2027, 1, 6);
             Behind.Click(F, "BTAdd_Click");
 
             Assert.Equal("Anouk", Main.BTCreatePPL[1].Text);
+            Assert.Equal(Color.Blue.ToArgb(), Main.BTPPLHours[1].BackColor.ToArgb());
             Assert.StartsWith("Anouk", Labels(Main, 1)[0].Text);
             Assert.Equal("20270105:0900-1000", Plages(Main, 1));
             Assert.Empty(Labels(Main, 4));
@@ -368,6 +379,14 @@ namespace VistaPlan.Tests
             Assert.InRange(L.Bottom, Row(Main, "1200").Top, Row(Main, "1200").Bottom);
             Assert.Equal("Boulangerie du Coin", ((Label)Behind.Field(Main, "LBLHeader")).Text);
             Assert.True(((Label)Behind.Field(Main, "LBLHeader")).Visible);
+
+            // A start on the half hour is the first row of 30 minutes.
+            Behind.Preferences(Main, F =>
+            {
+                ((ComboBox)Behind.Field(F, "CBInterval")).Text = "30";
+                ((ComboBox)Behind.Field(F, "CBStart")).Text = "08:30";
+            });
+            Assert.Equal("LBLHOURS|0830|0900", ((DoubleBufferLabel[,])Behind.Field(Main, "LBLHours"))[0, 0].Name);
         }
 
         [Fact]
