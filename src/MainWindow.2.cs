@@ -766,6 +766,7 @@ namespace VistaPlan
                 // One ToolTip serves every block; each move replaces the block's text.
                 TTPlage.SetToolTip(karta, myPPL[PPLIndice].FName + " " + myPPL[PPLIndice].LName + " - " + myPPL[PPLIndice].NickName + " \r\n" +
                       "[ " + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart + "-" + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStop + "]");
+                font.Dispose();
             }
         }
         #endregion
