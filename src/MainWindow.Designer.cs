@@ -25,25 +25,25 @@ namespace VistaPlan
             this.BTPrevMonth = new System.Windows.Forms.Button();
             this.BTTodayWeek = new System.Windows.Forms.Button();
             this.LBLHeader = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.BTTest = new System.Windows.Forms.Button();
             this.FLPBasePPL = new System.Windows.Forms.FlowLayoutPanel();
             this.BTPPL = new System.Windows.Forms.Button();
             this.CBFilter = new System.Windows.Forms.ComboBox();
             this.BTPrevWeek = new System.Windows.Forms.Button();
             this.BTNextWeek = new System.Windows.Forms.Button();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.testToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fichierToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.préférencesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.testToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.quitterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.personnelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gérerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.activitésToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.listingToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.listingRécapitulatifToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statistiquesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rapportMensuelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.listingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.horaireToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listingExcelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.imprimertableauToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.imprimerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tableauExcelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.imageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dimonaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,7 +52,7 @@ namespace VistaPlan
             this.copieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.calendrierToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.calendrierToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.aideToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aProposToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.licenceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -77,7 +77,7 @@ namespace VistaPlan
             this.MainPanel.Controls.Add(this.BTPrevMonth);
             this.MainPanel.Controls.Add(this.BTTodayWeek);
             this.MainPanel.Controls.Add(this.LBLHeader);
-            this.MainPanel.Controls.Add(this.button1);
+            this.MainPanel.Controls.Add(this.BTTest);
             this.MainPanel.Controls.Add(this.FLPBasePPL);
             this.MainPanel.Controls.Add(this.BTPrevWeek);
             this.MainPanel.Controls.Add(this.BTNextWeek);
@@ -203,16 +203,16 @@ namespace VistaPlan
             this.LBLHeader.Visible = false;
             this.LBLHeader.Click += new System.EventHandler(this.LBLHeader_Click);
             // 
-            // button1
+            // BTTest
             // 
-            this.button1.Location = new System.Drawing.Point(748, 27);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 13;
-            this.button1.Text = "test";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Visible = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.BTTest.Location = new System.Drawing.Point(748, 27);
+            this.BTTest.Name = "BTTest";
+            this.BTTest.Size = new System.Drawing.Size(75, 23);
+            this.BTTest.TabIndex = 13;
+            this.BTTest.Text = "test";
+            this.BTTest.UseVisualStyleBackColor = true;
+            this.BTTest.Visible = false;
+            this.BTTest.Click += new System.EventHandler(this.BTTest_Click);
             // 
             // FLPBasePPL
             // 
@@ -280,26 +280,26 @@ namespace VistaPlan
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.testToolStripMenuItem,
+                this.fichierToolStripMenuItem,
                 this.personnelToolStripMenuItem,
-                this.listingToolStripMenuItem,
+                this.horaireToolStripMenuItem,
                 this.calendrierToolStripMenuItem,
                 this.mnuBuy,
-                this.toolStripMenuItem1});
+                this.aideToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1279, 24);
             this.menuStrip1.TabIndex = 15;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // testToolStripMenuItem
+            // fichierToolStripMenuItem
             // 
-            this.testToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fichierToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.préférencesToolStripMenuItem,
-                this.testToolStripMenuItem1});
-            this.testToolStripMenuItem.Name = "testToolStripMenuItem";
-            this.testToolStripMenuItem.Size = new System.Drawing.Size(54, 20);
-            this.testToolStripMenuItem.Text = "Fichier";
+                this.quitterToolStripMenuItem});
+            this.fichierToolStripMenuItem.Name = "fichierToolStripMenuItem";
+            this.fichierToolStripMenuItem.Size = new System.Drawing.Size(54, 20);
+            this.fichierToolStripMenuItem.Text = "Fichier";
             // 
             // préférencesToolStripMenuItem
             // 
@@ -309,20 +309,20 @@ namespace VistaPlan
             this.préférencesToolStripMenuItem.Text = "Préférences";
             this.préférencesToolStripMenuItem.Click += new System.EventHandler(this.préférencesToolStripMenuItem_Click);
             // 
-            // testToolStripMenuItem1
+            // quitterToolStripMenuItem
             // 
-            this.testToolStripMenuItem1.Name = "testToolStripMenuItem1";
-            this.testToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4;
-            this.testToolStripMenuItem1.Size = new System.Drawing.Size(154, 22);
-            this.testToolStripMenuItem1.Text = "Quitter";
-            this.testToolStripMenuItem1.Click += new System.EventHandler(this.testToolStripMenuItem1_Click);
+            this.quitterToolStripMenuItem.Name = "quitterToolStripMenuItem";
+            this.quitterToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4;
+            this.quitterToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
+            this.quitterToolStripMenuItem.Text = "Quitter";
+            this.quitterToolStripMenuItem.Click += new System.EventHandler(this.quitterToolStripMenuItem_Click);
             // 
             // personnelToolStripMenuItem
             // 
             this.personnelToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.gérerToolStripMenuItem,
                 this.activitésToolStripMenuItem,
-                this.listingToolStripMenuItem1,
+                this.listingRécapitulatifToolStripMenuItem,
                 this.statistiquesToolStripMenuItem,
                 this.rapportMensuelToolStripMenuItem});
             this.personnelToolStripMenuItem.Name = "personnelToolStripMenuItem";
@@ -343,12 +343,12 @@ namespace VistaPlan
             this.activitésToolStripMenuItem.Text = "Gestion des présences et absences";
             this.activitésToolStripMenuItem.Click += new System.EventHandler(this.activitésToolStripMenuItem_Click);
             // 
-            // listingToolStripMenuItem1
+            // listingRécapitulatifToolStripMenuItem
             // 
-            this.listingToolStripMenuItem1.Name = "listingToolStripMenuItem1";
-            this.listingToolStripMenuItem1.Size = new System.Drawing.Size(254, 22);
-            this.listingToolStripMenuItem1.Text = "Listing récapitulatif";
-            this.listingToolStripMenuItem1.Click += new System.EventHandler(this.listingToolStripMenuItem1_Click);
+            this.listingRécapitulatifToolStripMenuItem.Name = "listingRécapitulatifToolStripMenuItem";
+            this.listingRécapitulatifToolStripMenuItem.Size = new System.Drawing.Size(254, 22);
+            this.listingRécapitulatifToolStripMenuItem.Text = "Listing récapitulatif";
+            this.listingRécapitulatifToolStripMenuItem.Click += new System.EventHandler(this.listingRécapitulatifToolStripMenuItem_Click);
             // 
             // statistiquesToolStripMenuItem
             // 
@@ -364,16 +364,16 @@ namespace VistaPlan
             this.rapportMensuelToolStripMenuItem.Text = "Rapport mensuel";
             this.rapportMensuelToolStripMenuItem.Click += new System.EventHandler(this.rapportMensuelToolStripMenuItem_Click);
             // 
-            // listingToolStripMenuItem
+            // horaireToolStripMenuItem
             // 
-            this.listingToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.horaireToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.listingExcelToolStripMenuItem,
-                this.imprimertableauToolStripMenuItem,
+                this.imprimerToolStripMenuItem,
                 this.dimonaToolStripMenuItem,
                 this.copieToolStripMenuItem});
-            this.listingToolStripMenuItem.Name = "listingToolStripMenuItem";
-            this.listingToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
-            this.listingToolStripMenuItem.Text = "Horaire";
+            this.horaireToolStripMenuItem.Name = "horaireToolStripMenuItem";
+            this.horaireToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
+            this.horaireToolStripMenuItem.Text = "Horaire";
             // 
             // listingExcelToolStripMenuItem
             // 
@@ -382,14 +382,14 @@ namespace VistaPlan
             this.listingExcelToolStripMenuItem.Text = "Listing Excel";
             this.listingExcelToolStripMenuItem.Click += new System.EventHandler(this.listingExcelToolStripMenuItem_Click);
             // 
-            // imprimertableauToolStripMenuItem
+            // imprimerToolStripMenuItem
             // 
-            this.imprimertableauToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.imprimerToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.tableauExcelToolStripMenuItem,
                 this.imageToolStripMenuItem});
-            this.imprimertableauToolStripMenuItem.Name = "imprimertableauToolStripMenuItem";
-            this.imprimertableauToolStripMenuItem.Size = new System.Drawing.Size(138, 22);
-            this.imprimertableauToolStripMenuItem.Text = "Imprimer";
+            this.imprimerToolStripMenuItem.Name = "imprimerToolStripMenuItem";
+            this.imprimerToolStripMenuItem.Size = new System.Drawing.Size(138, 22);
+            this.imprimerToolStripMenuItem.Text = "Imprimer";
             // 
             // tableauExcelToolStripMenuItem
             // 
@@ -450,15 +450,15 @@ namespace VistaPlan
             this.calendrierToolStripMenuItem1.Text = "Calendrier";
             this.calendrierToolStripMenuItem1.Click += new System.EventHandler(this.calendrierToolStripMenuItem1_Click);
             // 
-            // toolStripMenuItem1
+            // aideToolStripMenuItem
             // 
-            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.aideToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.helpToolStripMenuItem,
                 this.aProposToolStripMenuItem,
                 this.licenceToolStripMenuItem});
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(24, 20);
-            this.toolStripMenuItem1.Text = "?";
+            this.aideToolStripMenuItem.Name = "aideToolStripMenuItem";
+            this.aideToolStripMenuItem.Size = new System.Drawing.Size(24, 20);
+            this.aideToolStripMenuItem.Text = "?";
             // 
             // helpToolStripMenuItem
             // 
@@ -503,7 +503,7 @@ namespace VistaPlan
             this.Name = "MainWindow";
             this.Text = "VistaPlan";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.Form1_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.MainWindow_Closing);
             this.Load += new System.EventHandler(this.MainWindow_Load);
             this.ResizeEnd += new System.EventHandler(this.MainWindow_Resize);
             this.SizeChanged += new System.EventHandler(this.MainWindow_Resize);
@@ -524,7 +524,7 @@ namespace VistaPlan
             FnResizeDailyPanel();
         }
 
-        private void Form1_Closing(object sender, CancelEventArgs e)
+        private void MainWindow_Closing(object sender, CancelEventArgs e)
         {
             // When ForceClose is set, closing skips saving data, settings, positions and calendar.
             if (!ForceClose)

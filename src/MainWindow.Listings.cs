@@ -349,7 +349,7 @@ namespace VistaPlan
             return Listing + "\r\n".PadRight(62, '-');
         }
 
-        private void listingToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void listingRécapitulatifToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmListing myLST = new FrmListing(this.FnListPPLDetails(), false);
             myLST.ShowDialog();
@@ -431,7 +431,7 @@ namespace VistaPlan
             {
                 // The window's part on the screen is copied once the menu is closed and the window
                 // repainted: under Mono, DrawToBitmap draws the form's background only, no controls.
-                this.listingToolStripMenuItem.HideDropDown();
+                this.horaireToolStripMenuItem.HideDropDown();
                 Application.DoEvents();
                 this.Refresh();
                 Rectangle Area = Rectangle.Intersect(this.RectangleToScreen(this.ClientRectangle), Screen.PrimaryScreen.Bounds);

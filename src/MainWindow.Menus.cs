@@ -49,9 +49,9 @@ namespace VistaPlan
         }
 
         /// <summary>
-        /// Form1_Closing saves the data, the preferences, the shop and the calendar.
+        /// MainWindow_Closing saves the data, the preferences, the shop and the calendar.
         /// </summary>
-        private void testToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void quitterToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
         }

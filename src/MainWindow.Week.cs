@@ -682,7 +682,7 @@ namespace VistaPlan
         /// <summary>
         /// The hidden "test" button does nothing.
         /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void BTTest_Click(object sender, EventArgs e)
         {
         }
         #endregion

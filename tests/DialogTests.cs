@@ -176,7 +176,7 @@ namespace VistaPlan.Tests
             MainWindow Main = Behind.Start();
             Main.FnCreatePPL("0", "Dupont", "Marie", "255:255:0:0", true, "Marie");
             Main.Show();
-            Behind.Click(Main, "testToolStripMenuItem1_Click");
+            Behind.Click(Main, "quitterToolStripMenuItem_Click");
             Assert.True(Main.IsDisposed || !Main.Visible);
             Assert.Equal(1, Behind.Restart().NbrPPL);
         }

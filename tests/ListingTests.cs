@@ -317,7 +317,7 @@ namespace VistaPlan.Tests
             Main.myPPL[1].NNat = "90.02.02-222.33";
             Main.myPPL[1].TypePPL = 2;
 
-            string Menu = Listing(() => Behind.Click(Main, "listingToolStripMenuItem1_Click"));
+            string Menu = Listing(() => Behind.Click(Main, "listingRécapitulatifToolStripMenuItem_Click"));
             string FromPPL = Listing(() => Behind.Click(new FrmPPL(Main), "TSBList_Click"));
             Assert.Equal(Menu, FromPPL);
             Assert.Contains("\r\nNom                            : Dupont\r\n", Menu);
