@@ -33,7 +33,7 @@ namespace VistaPlan
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.TSBClose = new System.Windows.Forms.ToolStripButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.CBFullDayOnly = new System.Windows.Forms.CheckBox();
+            this.CKBFullDayOnly = new System.Windows.Forms.CheckBox();
             this.toolStrip1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
@@ -200,7 +200,7 @@ namespace VistaPlan
             this.groupBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.groupBox2.Controls.Add(this.CBFullDayOnly);
+            this.groupBox2.Controls.Add(this.CKBFullDayOnly);
             this.groupBox2.Controls.Add(this.BTGen);
             this.groupBox2.Controls.Add(this.label3);
             this.groupBox2.Controls.Add(this.DTPStart);
@@ -214,16 +214,16 @@ namespace VistaPlan
             this.groupBox2.TabIndex = 1018;
             this.groupBox2.TabStop = false;
             // 
-            // CBFullDayOnly
+            // CKBFullDayOnly
             // 
-            this.CBFullDayOnly.AutoSize = true;
-            this.CBFullDayOnly.Location = new System.Drawing.Point(522, 64);
-            this.CBFullDayOnly.Name = "CBFullDayOnly";
-            this.CBFullDayOnly.Size = new System.Drawing.Size(142, 17);
-            this.CBFullDayOnly.TabIndex = 1017;
-            this.CBFullDayOnly.Text = "Uniquement jours entiers";
-            this.CBFullDayOnly.UseVisualStyleBackColor = true;
-            this.CBFullDayOnly.Visible = false;
+            this.CKBFullDayOnly.AutoSize = true;
+            this.CKBFullDayOnly.Location = new System.Drawing.Point(522, 64);
+            this.CKBFullDayOnly.Name = "CKBFullDayOnly";
+            this.CKBFullDayOnly.Size = new System.Drawing.Size(142, 17);
+            this.CKBFullDayOnly.TabIndex = 1017;
+            this.CKBFullDayOnly.Text = "Uniquement jours entiers";
+            this.CKBFullDayOnly.UseVisualStyleBackColor = true;
+            this.CKBFullDayOnly.Visible = false;
             // 
             // FrmStats
             // 
@@ -265,6 +265,6 @@ namespace VistaPlan
         private System.Windows.Forms.ToolStripButton TSBClose;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.CheckBox CBFullDayOnly;
+        private System.Windows.Forms.CheckBox CKBFullDayOnly;
     }
 }

@@ -11,7 +11,7 @@ namespace VistaPlan
     {
         private MainWindow frmParent;
         int NameLength;
-        int headerLenght;
+        int headerLength;
         int legendLength;
         private bool directPrint;
         private int NbrLines;
@@ -36,7 +36,7 @@ namespace VistaPlan
             if (option == 0)
             {
                 Text = "Statistiques de l'activité";
-                CBFullDayOnly.Visible = false;
+                CKBFullDayOnly.Visible = false;
                 // Starts on the first day of the month of TabWeekYYYYMMDD[0], read as a yyyyMMdd
                 // string. The end is that month's last day: a month is added, then one day taken
                 // off. For example "20240215" gives 01/02/2024 to 29/02/2024.
@@ -47,7 +47,7 @@ namespace VistaPlan
             else if (option == 1)
             {
                 Text = "Rapport mensuel de l'activité";
-                CBFullDayOnly.Visible = true;
+                CKBFullDayOnly.Visible = true;
                 // Only month and year are shown. The picker's full date is still passed on as
                 // yyyyMMdd for the monthly report.
                 DTPStart.CustomFormat = "MMMM yyyy";
@@ -55,7 +55,7 @@ namespace VistaPlan
                 DTPStop.Visible = false;
                 LBLEnd.Visible = false;
                 LBLStart.Visible = false;
-                CBFullDayOnly.Visible = false;
+                CKBFullDayOnly.Visible = false;
             }
             FnFillCB(CBPPL);
         }
@@ -80,7 +80,7 @@ namespace VistaPlan
             CB.SelectedIndex = 0;
         }
 
-        private int FnCalculateNameLenght()
+        private int FnCalculateNameLength()
         {
             int i;
             int TempNameLength;
@@ -103,7 +103,7 @@ namespace VistaPlan
             // columns. The three spaces before ':' make up for this, so the colon lines up with
             // the rows' Name + " :". With NameLength 20 the header is 20 + 51 = 71 characters.
             Header = "\r\nTravailleur".PadRight(NameLength, ' ') + @"   :  JT :  DT :  FT :  A  :  C  :  M  :  CT :  PC ";
-            headerLenght = Header.Length;
+            headerLength = Header.Length;
             return Header;
         }
 
@@ -134,7 +134,7 @@ namespace VistaPlan
             // longest one either way.
             FirstUserNumber = CBPPL.SelectedIndex;
             LastUserNumber = CBPPL.SelectedIndex;
-            NameLength = FnCalculateNameLenght();
+            NameLength = FnCalculateNameLength();
             if (FirstUserNumber == 0)
             {
                 FirstUserNumber = 0;
@@ -146,13 +146,13 @@ namespace VistaPlan
             }
 
             String Header = FnGenerateHeader();
-            // The top rule has no leading "\r\n", so it holds headerLenght dashes. The later rules
-            // hold headerLenght-2 dashes after their line break.
-            TBListing.Text = "".PadRight(headerLenght, '-');
+            // The top rule has no leading "\r\n", so it holds headerLength dashes. The later rules
+            // hold headerLength-2 dashes after their line break.
+            TBListing.Text = "".PadRight(headerLength, '-');
             TBListing.Text += "\r\nSTATISTIQUES pour la période du " + DTPStart.Value.ToString("dd/MM/yyyy") + " au " + DTPStop.Value.ToString("dd/MM/yyyy");
-            TBListing.Text += "\r\n".PadRight(headerLenght, '-');
+            TBListing.Text += "\r\n".PadRight(headerLength, '-');
             TBListing.Text += Header;
-            TBListing.Text += "\r\n".PadRight(headerLenght, '-');
+            TBListing.Text += "\r\n".PadRight(headerLength, '-');
             for (int cptPPL = FirstUserNumber; cptPPL < LastUserNumber; cptPPL++)
             {
                 // Rebuilding the date from its year, month and day drops the picker's time of day.
@@ -221,9 +221,9 @@ namespace VistaPlan
                 NbrMaladieDays.ToString().PadRight(3, ' ') + @":  " + NbrConTechnDays.ToString().PadRight(3, ' ') + @":  " + NbrPetitConDays.ToString().PadRight(3, ' ');
             }
 
-            TBListing.Text += "\r\n".PadRight(headerLenght, '-');
+            TBListing.Text += "\r\n".PadRight(headerLength, '-');
             TBListing.Text += FnGenerateLegend();
-            TBListing.Text += "\r\n".PadRight(headerLenght, '-');
+            TBListing.Text += "\r\n".PadRight(headerLength, '-');
         }
 
         private void BTGen_Click(object sender, EventArgs e)

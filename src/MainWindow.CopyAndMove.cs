@@ -15,7 +15,7 @@ namespace VistaPlan
         {
             // Putting the block back onto MainPanel before counting means the block itself is
             // included in the count.
-            MainPanel.Controls.Add(karta);
+            MainPanel.Controls.Add(MovingLabel);
 
             Int32 ComptLabelPlage = 0;
             foreach (Control obj in MainPanel.Controls)
@@ -29,9 +29,9 @@ namespace VistaPlan
 
             // Blocks waiting on MainPanel are stacked 25 px apart below FLPBasePPL. For example,
             // with 3 shift labels counted, Y = 10 + 75 + FLPBasePPL bottom.
-            karta.Size = new Size(100, 25);
+            MovingLabel.Size = new Size(100, 25);
             //+ 10 pour equivalent a traiteme avant
-            karta.Location = new Point(1, 10 + ComptLabelPlage * karta.Size.Height + FLPBasePPL.Location.Y + FLPBasePPL.Size.Height);
+            MovingLabel.Location = new Point(1, 10 + ComptLabelPlage * MovingLabel.Size.Height + FLPBasePPL.Location.Y + FLPBasePPL.Size.Height);
         }
 
         internal void FnCopyDay(String fromYYYYMMDD, String toYYYYMMDD, Int32 PPLFrom, Int32 PPLTo)
@@ -579,26 +579,26 @@ namespace VistaPlan
         #region Control move
         private void FnSetControlsIntoPanelsAfterMove()
         {
-            if (karta != null && karta.Parent != null)
+            if (MovingLabel != null && MovingLabel.Parent != null)
             {
                 // The block's Name is '|'-separated. Field 0 identifies the person and field 3 the
                 // shift.
-                Int32 PPLIndice = FnReturnIndice(0, karta.Name.Split('|')[0]);
-                Int32 iterP = myPPL[PPLIndice].FnReturnIndice(0, karta.Name.Split('|')[3]);
+                Int32 PPLIndice = FnReturnIndice(0, MovingLabel.Name.Split('|')[0]);
+                Int32 iterP = myPPL[PPLIndice].FnReturnIndice(0, MovingLabel.Name.Split('|')[3]);
 
                 // 999999 is the "not found" value returned by FnReturnIndice.
                 if (iterP != 999999)
                 {
                     //Panel container
-                    Control pc = karta.Parent;
+                    Control pc = MovingLabel.Parent;
 
                     //If control moved out of screen
-                    if (karta.Location.X < 0 || karta.Location.Y < 0 ||
-                        karta.Location.X > karta.Parent.Width ||
-                        karta.Location.Y > karta.Parent.Height)
+                    if (MovingLabel.Location.X < 0 || MovingLabel.Location.Y < 0 ||
+                        MovingLabel.Location.X > MovingLabel.Parent.Width ||
+                        MovingLabel.Location.Y > MovingLabel.Parent.Height)
                     {
                         //Return to main panel
-                        MainPanel.Controls.Add(karta);
+                        MainPanel.Controls.Add(MovingLabel);
                         myPPL[PPLIndice].myPlage[iterP].YYYYMMDD = "YYYYMMDD";
                         myPPL[PPLIndice].myPlage[iterP].HHMMStart = "HHMM";
                         myPPL[PPLIndice].myPlage[iterP].HHMMStop = "HHMM";
@@ -607,32 +607,32 @@ namespace VistaPlan
                     //Setting des controls dans les panel jour
                     else
                     {
-                        Boolean TOUVE = false;
+                        Boolean TROUVE = false;
                         // The first day column whose bounds strictly contain the block's top-left
                         // corner takes it. Here the location is still in the coordinates of its
                         // old parent, compared against the column positions.
-                        for (Int32 iter = 0; !TOUVE && iter < 7; iter++)
+                        for (Int32 iter = 0; !TROUVE && iter < 7; iter++)
                         {
-                            if (karta.Location.X > DailyPanel[iter].Location.X &&
-                                karta.Location.X < DailyPanel[iter].Location.X + DailyPanel[iter].Width &&
-                                karta.Location.Y > DailyPanel[iter].Location.Y &&
-                                karta.Location.Y < DailyPanel[iter].Location.Y + DailyPanel[iter].Height)
+                            if (MovingLabel.Location.X > DailyPanel[iter].Location.X &&
+                                MovingLabel.Location.X < DailyPanel[iter].Location.X + DailyPanel[iter].Width &&
+                                MovingLabel.Location.Y > DailyPanel[iter].Location.Y &&
+                                MovingLabel.Location.Y < DailyPanel[iter].Location.Y + DailyPanel[iter].Height)
                             {
-                                DailyPanel[iter].Controls.Add(karta);
+                                DailyPanel[iter].Controls.Add(MovingLabel);
                                 if (myPPL[PPLIndice].myPlage[iterP] != null)
                                 {
                                     myPPL[PPLIndice].myPlage[iterP].YYYYMMDD = TabWeekYYYYMMDD[iter];
                                 }
-                                TOUVE = true;
+                                TROUVE = true;
                             }
                         }
                     }
                     #endregion
 
-                    karta.BringToFront();
+                    MovingLabel.BringToFront();
 
                     //si le control revient dans premier panel, remise a l origine
-                    if (karta.Parent == MainPanel)
+                    if (MovingLabel.Parent == MainPanel)
                     {
                         Int32 ComptLabelPlage = 0;
                         foreach (Control obj in MainPanel.Controls)
@@ -644,9 +644,9 @@ namespace VistaPlan
 
                         }
 
-                        karta.Size = new Size(100, 25);
+                        MovingLabel.Size = new Size(100, 25);
                         //+ 10 pour equivalent a traiteme avant
-                        karta.Location = new Point(1, 10 + ComptLabelPlage * karta.Size.Height + FLPBasePPL.Location.Y + FLPBasePPL.Size.Height);
+                        MovingLabel.Location = new Point(1, 10 + ComptLabelPlage * MovingLabel.Size.Height + FLPBasePPL.Location.Y + FLPBasePPL.Size.Height);
                         myPPL[PPLIndice].myPlage[iterP].YYYYMMDD = "YYYYMMDD";
                         myPPL[PPLIndice].myPlage[iterP].HHMMStart = "HHMM";
                         myPPL[PPLIndice].myPlage[iterP].HHMMStop = "HHMM";
@@ -656,12 +656,12 @@ namespace VistaPlan
                         // The location is turned into coordinates inside the day column, so this
                         // must come before the hour lookup, which compares against LBLHours
                         // positions.
-                        karta.Location = new Point(
-                            karta.Location.X - karta.Parent.Location.X,
-                            karta.Location.Y - karta.Parent.Location.Y);
+                        MovingLabel.Location = new Point(
+                            MovingLabel.Location.X - MovingLabel.Parent.Location.X,
+                            MovingLabel.Location.Y - MovingLabel.Parent.Location.Y);
                         FnSetPlageHoursBasedOnLocation(PPLIndice, iterP);
                     }
-                    karta.BringToFront();
+                    MovingLabel.BringToFront();
                 }
             }
         }
@@ -672,72 +672,72 @@ namespace VistaPlan
         /// </summary>
         private void FnSetPlageHoursBasedOnLocation(Int32 PPLIndice, Int32 PlageIndice)
         {
-            Boolean TOUVE = false;
+            Boolean TROUVE = false;
             Int32 iterB = 0, iterH = 0;
-            while (!TOUVE && iterH < myConfig.NbrInterval)
+            while (!TROUVE && iterH < myConfig.NbrInterval)
             {
                 // The start is the hour label that contains the block's top. Failing that, the
                 // second loop uses the label just above the gap the top falls in.
-                if (karta.Location.Y <= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Size.Height &&
-                    karta.Location.Y >= LBLHours[iterB, iterH].Location.Y)
+                if (MovingLabel.Location.Y <= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Size.Height &&
+                    MovingLabel.Location.Y >= LBLHours[iterB, iterH].Location.Y)
                 {
                     if (myPPL[PPLIndice].myPlage[PlageIndice] != null)
                         myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart = LBLHours[iterB, iterH].Name.Split('|')[1];
-                    TOUVE = true;
+                    TROUVE = true;
                 }
                 iterH++;
             }
             iterH = 0;
-            while (!TOUVE && iterH < myConfig.NbrInterval - 1)
+            while (!TROUVE && iterH < myConfig.NbrInterval - 1)
             {
-                if (karta.Location.Y >= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Size.Height &&
-                    karta.Location.Y < LBLHours[iterB, iterH + 1].Location.Y)
+                if (MovingLabel.Location.Y >= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Size.Height &&
+                    MovingLabel.Location.Y < LBLHours[iterB, iterH + 1].Location.Y)
                 {
                     if (myPPL[PPLIndice].myPlage[PlageIndice] != null)
                         myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart = LBLHours[iterB, iterH].Name.Split('|')[1];
-                    TOUVE = true;
+                    TROUVE = true;
                 }
                 iterH++;
             }
             // When no label matched, the block's top is below every label, so the last
             // interval's start time is used.
-            if (!TOUVE)
+            if (!TROUVE)
             {
                 iterH = myConfig.NbrInterval - 1;
                 if (myPPL[PPLIndice].myPlage[PlageIndice] != null)
                     myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart = LBLHours[iterB, iterH].Name.Split('|')[1];
             }
-            // TOUVE is reset so the stop search runs on its own. The stop is taken from the label
+            // TROUVE is reset so the stop search runs on its own. The stop is taken from the label
             // that contains the block's bottom edge, or from the label just above a gap.
-            TOUVE = false;
+            TROUVE = false;
             iterH = 0;
-            while (!TOUVE && iterH < myConfig.NbrInterval)
+            while (!TROUVE && iterH < myConfig.NbrInterval)
             {
-                if (karta.Location.Y + karta.Height > LBLHours[iterB, iterH].Location.Y &&
-                    karta.Location.Y + karta.Height <= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Height)
+                if (MovingLabel.Location.Y + MovingLabel.Height > LBLHours[iterB, iterH].Location.Y &&
+                    MovingLabel.Location.Y + MovingLabel.Height <= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Height)
                 {
                     if (myPPL[PPLIndice].myPlage[PlageIndice] != null)
                         myPPL[PPLIndice].myPlage[PlageIndice].HHMMStop = LBLHours[iterB, iterH].Name.Split('|')[2];
-                    TOUVE = true;
+                    TROUVE = true;
                 }
                 iterH++;
             }
             iterH = 0;
-            while (!TOUVE && iterH < myConfig.NbrInterval - 1)
+            while (!TROUVE && iterH < myConfig.NbrInterval - 1)
             {
-                if (karta.Location.Y + karta.Height < LBLHours[iterB, iterH + 1].Location.Y &&
-                    karta.Location.Y + karta.Height >= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Height)
+                if (MovingLabel.Location.Y + MovingLabel.Height < LBLHours[iterB, iterH + 1].Location.Y &&
+                    MovingLabel.Location.Y + MovingLabel.Height >= LBLHours[iterB, iterH].Location.Y + LBLHours[iterB, iterH].Height)
                 {
                     if (myPPL[PPLIndice].myPlage[PlageIndice] != null)
                         myPPL[PPLIndice].myPlage[PlageIndice].HHMMStop = LBLHours[iterB, iterH].Name.Split('|')[2];
-                    TOUVE = true;
+                    TROUVE = true;
                 }
                 iterH++;
 
             }
             // When no label matched, the block's bottom is past every label, so the last
             // interval's end time is used.
-            if (!TOUVE)
+            if (!TROUVE)
             {
                 iterH = myConfig.NbrInterval - 1;
                 if (myPPL[PPLIndice].myPlage[PlageIndice] != null)
@@ -748,23 +748,23 @@ namespace VistaPlan
             {
                 // The stored geometry is in day-column coordinates, the same values that the copy
                 // functions duplicate.
-                myPPL[PPLIndice].myPlage[PlageIndice].X = karta.Location.X;
-                myPPL[PPLIndice].myPlage[PlageIndice].Y = karta.Location.Y;
-                myPPL[PPLIndice].myPlage[PlageIndice].H = karta.Size.Height;
-                myPPL[PPLIndice].myPlage[PlageIndice].W = karta.Size.Width;
+                myPPL[PPLIndice].myPlage[PlageIndice].X = MovingLabel.Location.X;
+                myPPL[PPLIndice].myPlage[PlageIndice].Y = MovingLabel.Location.Y;
+                myPPL[PPLIndice].myPlage[PlageIndice].H = MovingLabel.Size.Height;
+                myPPL[PPLIndice].myPlage[PlageIndice].W = MovingLabel.Size.Width;
                 Font font = new Font("Arial", 6.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
                 if (myConfig.ShowTextOnPPLLabel)
                 {
-                    karta.Text = myPPL[PPLIndice].NickName + " \r\n" +
+                    MovingLabel.Text = myPPL[PPLIndice].NickName + " \r\n" +
                       "[ " + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart + "-" + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStop + "]";
                 }
                 else
                 {
-                    karta.Text = "";
+                    MovingLabel.Text = "";
                 }
 
                 // One ToolTip serves every block; each move replaces the block's text.
-                TTPlage.SetToolTip(karta, myPPL[PPLIndice].FName + " " + myPPL[PPLIndice].LName + " - " + myPPL[PPLIndice].NickName + " \r\n" +
+                TTPlage.SetToolTip(MovingLabel, myPPL[PPLIndice].FName + " " + myPPL[PPLIndice].LName + " - " + myPPL[PPLIndice].NickName + " \r\n" +
                       "[ " + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart + "-" + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStop + "]");
                 font.Dispose();
             }

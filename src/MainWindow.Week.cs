@@ -82,9 +82,9 @@ namespace VistaPlan
             // day.
             this.myPPL[i].myPlage[j] = new Plage(this.myPPL[i].FnReturnNewID(0).ToString(), this.myPPL[i].ID, "YYYYMMDD", "HHMM", "HHMM");
             this.myPPL[i].NbrPlage++;
-            this.karta = this.FnCreatePlageLabel(i, j);
+            this.MovingLabel = this.FnCreatePlageLabel(i, j);
             this.FnRestoreControlsToMainPanel();
-            this.karta.BringToFront();
+            this.MovingLabel.BringToFront();
         }
 
         private void BTInfoPPL_Click(object sender, EventArgs e)
@@ -277,9 +277,9 @@ namespace VistaPlan
                     }
                     else if (this.myPPL[i].myPlage[j].YYYYMMDD == "YYYYMMDD")
                     {
-                        this.karta = this.FnCreatePlageLabel(i, j);
+                        this.MovingLabel = this.FnCreatePlageLabel(i, j);
                         this.FnRestoreControlsToMainPanel();
-                        this.karta.BringToFront();
+                        this.MovingLabel.BringToFront();
                     }
                 }
             }
@@ -540,32 +540,32 @@ namespace VistaPlan
         /// </summary>
         private void PlageLabel_MouseDown(object sender, MouseEventArgs e)
         {
-            this.karta = (Control)sender;
-            this.OldParent = this.karta.Parent;
+            this.MovingLabel = (Control)sender;
+            this.OldParent = this.MovingLabel.Parent;
             this.relativeX = e.X;
             this.relativeY = e.Y;
-            this.bIsResizing = this.OldParent != this.MainPanel && e.Y >= this.karta.Height - 5;
+            this.bIsResizing = this.OldParent != this.MainPanel && e.Y >= this.MovingLabel.Height - 5;
             if (this.bIsResizing)
             {
                 this.oldPoint = e.Location;
-                this.oldSize = this.karta.Size;
+                this.oldSize = this.MovingLabel.Size;
             }
             else if (this.OldParent != this.MainPanel)
             {
-                this.karta.Location = new Point(this.OldParent.Left + this.karta.Left, this.OldParent.Top + this.karta.Top);
-                this.MainPanel.Controls.Add(this.karta);
-                this.karta.BringToFront();
+                this.MovingLabel.Location = new Point(this.OldParent.Left + this.MovingLabel.Left, this.OldParent.Top + this.MovingLabel.Top);
+                this.MainPanel.Controls.Add(this.MovingLabel);
+                this.MovingLabel.BringToFront();
                 // Moving to another parent can end the mouse capture (under Mono it does while
                 // Capture still reads true), so it is taken again.
-                this.karta.Capture = false;
-                this.karta.Capture = true;
+                this.MovingLabel.Capture = false;
+                this.MovingLabel.Capture = true;
             }
         }
 
         private void PlageLabel_MouseMove(object sender, MouseEventArgs e)
         {
             Control C = (Control)sender;
-            if (e.Button != MouseButtons.Left || C != this.karta)
+            if (e.Button != MouseButtons.Left || C != this.MovingLabel)
             {
                 C.Cursor = C.Parent != this.MainPanel && e.Y >= C.Height - 5 ? Cursors.SizeNS : Cursors.Default;
             }
@@ -587,15 +587,15 @@ namespace VistaPlan
         /// </summary>
         private void PlageLabel_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.karta != sender)
+            if (this.MovingLabel != sender)
             {
                 return;
             }
             if (this.bIsResizing)
             {
                 this.bIsResizing = false;
-                int i = this.FnReturnIndice(0, this.karta.Name.Split('|')[0]);
-                this.FnSetPlageHoursBasedOnLocation(i, this.myPPL[i].FnReturnIndice(0, this.karta.Name.Split('|')[3]));
+                int i = this.FnReturnIndice(0, this.MovingLabel.Name.Split('|')[0]);
+                this.FnSetPlageHoursBasedOnLocation(i, this.myPPL[i].FnReturnIndice(0, this.MovingLabel.Name.Split('|')[3]));
             }
             else
             {

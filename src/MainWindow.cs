@@ -26,7 +26,7 @@ namespace VistaPlan
 
         internal string strAlertMessage = string.Empty;
         internal string strAlertMessageHourMax = string.Empty;
-        private Control karta;
+        private Control MovingLabel;
         private int relativeX;
         private int relativeY;
         internal ToolTip ttBTSwitchOption;
@@ -135,12 +135,12 @@ namespace VistaPlan
             MainPanel.Hide();
 
             //Création du répertoire s'il nexiste pas
-            checkdir Good = new checkdir();
-            Good.NewDirOk();
+            checkdir myCheckDir = new checkdir();
+            myCheckDir.NewDirOk();
 
             //Sauvegarde auto
-            AutoSave A = new AutoSave();
-            A.SaveData();
+            AutoSave myAutoSave = new AutoSave();
+            myAutoSave.SaveData();
 
             //On charge la licence ou on s’inscrit
             FrmLicence L = new FrmLicence(this);
