@@ -234,7 +234,7 @@ namespace VistaPlan
          {
             frmParent.FnSetupHolidayForCountry(frmParent.myConfig.Country);
             // The seven day labels of the shown week are refreshed so the new holidays appear.
-            for (int I = 0; I < 7; I++)
+            for (int I = 0; I < frmParent.NbrDaysPerWeekUse; I++)
             {
                frmParent.FnRefreshLBLDay(frmParent.TabWeekYYYYMMDD[I]);
             }
@@ -361,7 +361,7 @@ namespace VistaPlan
       {
          foreach (Control C in FLPDetail.Controls)
          {
-            if (C.GetType().Name.ToString() == "TextBox")
+            if (C.GetType().Name == "TextBox")
             {
                ((TextBox)C).Text = ((TextBox)C).Text.Replace(':', ' ');
             }
@@ -379,17 +379,17 @@ namespace VistaPlan
          String TxtToShow = String.Empty;
          foreach (Control C in FLPDetail.Controls)
          {
-            if (C.GetType().Name.ToString() == "Label")
+            if (C.GetType().Name == "Label")
             {
                // Each label starts a new line padded to 25 columns, followed by " : " and its
                // value. The date is written as dd/MM/yyyy.
                TxtToShow = TxtToShow + Environment.NewLine + ((Label)C).Text.PadRight(25);
             }
-            else if (C.GetType().Name.ToString() == "TextBox")
+            else if (C.GetType().Name == "TextBox")
             {
                TxtToShow = TxtToShow + " : " + ((TextBox)C).Text;
             }
-            else if (C.GetType().Name.ToString() == "DateTimePicker")
+            else if (C.GetType().Name == "DateTimePicker")
             {
                TxtToShow = TxtToShow + " : " + ((DateTimePicker)C).Value.ToString("dd/MM/yyyy");
             }

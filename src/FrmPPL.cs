@@ -307,7 +307,7 @@ namespace VistaPlan
         private void FnRemoveDoublePoint() {
             for (int i = 0; i < 2; i++) {
                 foreach (Control c in this.FLPDetail[i].Controls) {
-                    if (c.GetType().Name.ToString() == "TextBox") {
+                    if (c.GetType().Name == "TextBox") {
                         ((TextBox)c).Text = ((TextBox)c).Text.Replace(':', ' ');
                     }
                 }
@@ -549,32 +549,32 @@ namespace VistaPlan
             string tmpTxt = string.Empty;
             for (int i = 0; i < 2; i++) {
                 foreach (Control c in this.FLPDetail[i].Controls) {
-                    if (c.GetType().Name.ToString() == "Label") {
+                    if (c.GetType().Name == "Label") {
                         if (((Label)c).Text.ToLower().Contains("couleur")) { }
                         else { tmpTxt += "\r\n" + ((Label)c).Text.PadRight(40); }
                     }
-                    else if (c.GetType().Name.ToString() == "TextBox") {
+                    else if (c.GetType().Name == "TextBox") {
                         tmpTxt += " : " + ((TextBox)c).Text;
                     }
-                    else if (c.GetType().Name.ToString() == "DateTimePicker") {
+                    else if (c.GetType().Name == "DateTimePicker") {
                         // The placeholder dates 1950-01-01 and 2950-01-01 print as blank.
                         if (((DateTimePicker)c).Value.ToString("yyyyMMdd") != "19500101" && ((DateTimePicker)c).Value.ToString("yyyyMMdd") != "29500101") {
                             tmpTxt += " : " + ((DateTimePicker)c).Value.ToString("dd/MM/yyyy");
                         }
                         else { tmpTxt += " : "; }
                     }
-                    else if (c.GetType().Name.ToString() == "ComboBox") {
+                    else if (c.GetType().Name == "ComboBox") {
                         tmpTxt += " : " + ((ComboBox)c).Text;
                     }
-                    else if (c.GetType().Name.ToString() == "CheckBox") {
+                    else if (c.GetType().Name == "CheckBox") {
                         if (((CheckBox)c).Checked == true) { tmpTxt += " : OUI"; }
                         else if (((CheckBox)c).Checked == false) { tmpTxt += " : NON"; }
                     }
-                    else if (c.GetType().Name.ToString() == "NumericUpDown") {
+                    else if (c.GetType().Name == "NumericUpDown") {
                         // A zero value prints as blanks instead of 0. The distance is in KM, the
                         // maximum hours in hours.
                         string Unit = c == this.NumUD[0, 16] ? " KM" : " h";
-                        if ((decimal)((NumericUpDown)c).Value == 0) { tmpTxt += " :         " + Unit; }
+                        if (((NumericUpDown)c).Value == 0) { tmpTxt += " :         " + Unit; }
                         else { tmpTxt += " : " + ((NumericUpDown)c).Value + Unit; }
                     }
 

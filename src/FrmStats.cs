@@ -83,8 +83,7 @@ namespace VistaPlan
         private int FnCalculateNameLength()
         {
             int i;
-            int TempNameLength;
-            TempNameLength = 0;
+            int TempNameLength = 0;
             for (i = 0; i < frmParent.NbrPPL; i++)
             {
                 // Longest "FName LName" including the space, e.g. 4 + 1 + 6 = 11. With no people
@@ -97,21 +96,17 @@ namespace VistaPlan
 
         private string FnGenerateHeader()
         {
-            string Header;
-            Header = String.Empty;
             // The pad width includes the two-character "\r\n", so "Travailleur" gets NameLength-2
             // columns. The three spaces before ':' make up for this, so the colon lines up with
             // the rows' Name + " :". With NameLength 20 the header is 20 + 51 = 71 characters.
-            Header = "\r\nTravailleur".PadRight(NameLength, ' ') + @"   :  JT :  DT :  FT :  A  :  C  :  M  :  CT :  PC ";
+            string Header = "\r\nTravailleur".PadRight(NameLength, ' ') + @"   :  JT :  DT :  FT :  A  :  C  :  M  :  CT :  PC ";
             headerLength = Header.Length;
             return Header;
         }
 
         private string FnGenerateLegend()
         {
-            string Legend;
-            Legend = String.Empty;
-            Legend = "\r\nLégende";
+            string Legend = "\r\nLégende";
             Legend += "\r\n(JT)Jour Travaillé";
             Legend += "\r\n(DT)Dimanche Travaillé";
             Legend += "\r\n(FT)Férié Travaillé";
@@ -176,7 +171,7 @@ namespace VistaPlan
                     if (frmParent.FnCheckWorkOnDay(cptPPL, myTempDate.ToString("yyyyMMdd")))
                     {
                         NbrWorkingDays++;
-                        if ((int)myTempDate.DayOfWeek == (int)DayOfWeek.Sunday)
+                        if (myTempDate.DayOfWeek == DayOfWeek.Sunday)
                             SundayAtWork++;
                         if (frmParent.FnCheckIfClosedDay(myTempDate.ToString("yyyyMMdd")))
                             HolidaysAtWork++;
@@ -249,9 +244,7 @@ namespace VistaPlan
             myPrintDocument.PrintPage += new PrintPageEventHandler(myPrintDocument_PrintPage);
             // The reader is created before Print, because PrintPage reads the lines from it.
             myReader = new StringReader(TBListing.Text);
-            DialogResult res;
-            res = myPrintDialog.ShowDialog();
-            if (res == DialogResult.OK)
+            if (myPrintDialog.ShowDialog() == DialogResult.OK)
             {
                 myPrintDocument.Print();
             }
@@ -289,7 +282,7 @@ namespace VistaPlan
             // A full page stops before reading on, so the next page starts with the next line.
             for (int H = 0; H < NbrLines && myTextLine != null; H++)
             {
-                float LineY = y + myFont.GetHeight(e.Graphics) * (float)H;
+                float LineY = y + myFont.GetHeight(e.Graphics) * H;
                 g.DrawString(myTextLine, myFont, Brushes.Black, x, LineY, new StringFormat());
                 if (H + 1 >= (int)LinesPerPage)
                     break;
@@ -316,21 +309,11 @@ namespace VistaPlan
 
         private void TSBOpenExcel_Click(object sender, EventArgs e)
         {
-            string XlsDir;
-            XlsDir = System.Windows.Forms.Application.StartupPath;
+            string XlsDir = System.Windows.Forms.Application.StartupPath;
             // The file name is built from the period plus the current time. The content is
             // TBListing as it stands, so it is empty until something has been generated.
             string ExcelOutputFile = "ListingStatistiques" + DTPStart.Value.ToString("yyyyMMdd") + "_" + DTPStop.Value.ToString("yyyyMMdd") + "_" + DateTime.Now.ToString("yyyyMMddhhmmss");
-            string XlsNameBase;
-            string XlsContent;
-            bool XlsDisplay;
-            bool XlsPrint;
-            XlsNameBase = ExcelOutputFile;
-            XlsContent = TBListing.Text;
-            XlsDisplay = true;
-            XlsPrint = false;
-            TransformToExcel myTransformToExcel;
-            myTransformToExcel = new TransformToExcel(XlsDir, XlsNameBase, XlsContent, XlsDisplay, XlsPrint, 1, false);
+            new TransformToExcel(XlsDir, ExcelOutputFile, TBListing.Text, true, false, 1, false);
         }
 
         private void BTExcel_Click(object sender, EventArgs e)
@@ -339,19 +322,9 @@ namespace VistaPlan
 
         private void TSBPrintExcel_Click(object sender, EventArgs e)
         {
-            string XlsDir;
-            XlsDir = System.Windows.Forms.Application.StartupPath;
+            string XlsDir = System.Windows.Forms.Application.StartupPath;
             string ExcelOutputFile = "ListingStatistiques" + DTPStart.Value.ToString("yyyyMMdd") + "_" + DTPStop.Value.ToString("yyyyMMdd") + "_" + DateTime.Now.ToString("yyyyMMddhhmmss");
-            string XlsNameBase;
-            string XlsContent;
-            bool XlsDisplay;
-            bool XlsPrint;
-            XlsNameBase = ExcelOutputFile;
-            XlsContent = TBListing.Text;
-            XlsDisplay = false;
-            XlsPrint = true;
-            TransformToExcel myTransformToExcel;
-            myTransformToExcel = new TransformToExcel(XlsDir, XlsNameBase, XlsContent, XlsDisplay, XlsPrint, 1, false);
+            new TransformToExcel(XlsDir, ExcelOutputFile, TBListing.Text, false, true, 1, false);
         }
 
         private void BTMonthlyReport_Click(object sender, EventArgs e)

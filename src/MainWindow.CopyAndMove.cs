@@ -20,7 +20,7 @@ namespace VistaPlan
             Int32 ComptLabelPlage = 0;
             foreach (Control obj in MainPanel.Controls)
             {
-                if (obj.GetType().Name.ToString() == "DoubleBufferLabel" && obj.Name.Contains("Plage"))
+                if (obj.GetType().Name == "DoubleBufferLabel" && obj.Name.Contains("Plage"))
                 {
                     ComptLabelPlage++;
                 }
@@ -270,7 +270,6 @@ namespace VistaPlan
             /*
              * Copie de Plage dans plus d'une journée
              */
-            DateTime Sta = new DateTime(Int32.Parse(toYYYYMMDDSta.Substring(0, 4)), Int32.Parse(toYYYYMMDDSta.Substring(4, 2)), Int32.Parse(toYYYYMMDDSta.Substring(6, 2)));
             DateTime Sto = new DateTime(Int32.Parse(toYYYYMMDDSto.Substring(0, 4)), Int32.Parse(toYYYYMMDDSto.Substring(4, 2)), Int32.Parse(toYYYYMMDDSto.Substring(6, 2)));
             // tmp is shared by the three while loops. Only the loop that matches the mode runs, so
             // tmp is never already advanced when a loop starts.
@@ -452,13 +451,9 @@ namespace VistaPlan
              * Copie de Plage dans plus d'une journée
              * Nombre de jour à copier doit être identique
              */
-            DateTime Sta = new DateTime(Int32.Parse(fromYYYYMMDDSta.Substring(0, 4)), Int32.Parse(fromYYYYMMDDSta.Substring(4, 2)), Int32.Parse(fromYYYYMMDDSta.Substring(6, 2)));
-            // Sto is kept here, but the loops end on Sto2.
-            DateTime Sto = new DateTime(Int32.Parse(fromYYYYMMDDSto.Substring(0, 4)), Int32.Parse(fromYYYYMMDDSto.Substring(4, 2)), Int32.Parse(fromYYYYMMDDSto.Substring(6, 2)));
             DateTime tmp1 = new DateTime(Int32.Parse(fromYYYYMMDDSta.Substring(0, 4)), Int32.Parse(fromYYYYMMDDSta.Substring(4, 2)), Int32.Parse(fromYYYYMMDDSta.Substring(6, 2)));
             DateTime tmp2 = new DateTime(Int32.Parse(toYYYYMMDDSta.Substring(0, 4)), Int32.Parse(toYYYYMMDDSta.Substring(4, 2)), Int32.Parse(toYYYYMMDDSta.Substring(6, 2)));
             DateTime Sto2 = new DateTime(Int32.Parse(toYYYYMMDDSto.Substring(0, 4)), Int32.Parse(toYYYYMMDDSto.Substring(4, 2)), Int32.Parse(toYYYYMMDDSto.Substring(6, 2)));
-            DateTime tmp = new DateTime(Int32.Parse(toYYYYMMDDSta.Substring(0, 4)), Int32.Parse(toYYYYMMDDSta.Substring(4, 2)), Int32.Parse(toYYYYMMDDSta.Substring(6, 2)));
             //Copier dans chaque PPL vers les nouvelles journées
             while (fonctionnement == 0 && Int32.Parse(tmp2.ToString("yyyyMMdd")) <= Int32.Parse(Sto2.ToString("yyyyMMdd")))
             {
@@ -611,7 +606,7 @@ namespace VistaPlan
                         // The first day column whose bounds strictly contain the block's top-left
                         // corner takes it. Here the location is still in the coordinates of its
                         // old parent, compared against the column positions.
-                        for (Int32 iter = 0; !TROUVE && iter < 7; iter++)
+                        for (Int32 iter = 0; !TROUVE && iter < MainWindow.NbrDaysPerWeek; iter++)
                         {
                             if (MovingLabel.Location.X > DailyPanel[iter].Location.X &&
                                 MovingLabel.Location.X < DailyPanel[iter].Location.X + DailyPanel[iter].Width &&
@@ -637,7 +632,7 @@ namespace VistaPlan
                         Int32 ComptLabelPlage = 0;
                         foreach (Control obj in MainPanel.Controls)
                         {
-                            if (obj.GetType().Name.ToString() == "DoubleBufferLabel" && obj.Name.Contains("Plage"))
+                            if (obj.GetType().Name == "DoubleBufferLabel" && obj.Name.Contains("Plage"))
                             {
                                 ComptLabelPlage++;
                             }
@@ -752,7 +747,6 @@ namespace VistaPlan
                 myPPL[PPLIndice].myPlage[PlageIndice].Y = MovingLabel.Location.Y;
                 myPPL[PPLIndice].myPlage[PlageIndice].H = MovingLabel.Size.Height;
                 myPPL[PPLIndice].myPlage[PlageIndice].W = MovingLabel.Size.Width;
-                Font font = new Font("Arial", 6.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
                 if (myConfig.ShowTextOnPPLLabel)
                 {
                     MovingLabel.Text = myPPL[PPLIndice].NickName + " \r\n" +
@@ -766,7 +760,6 @@ namespace VistaPlan
                 // One ToolTip serves every block; each move replaces the block's text.
                 TTPlage.SetToolTip(MovingLabel, myPPL[PPLIndice].FName + " " + myPPL[PPLIndice].LName + " - " + myPPL[PPLIndice].NickName + " \r\n" +
                       "[ " + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStart + "-" + myPPL[PPLIndice].myPlage[PlageIndice].HHMMStop + "]");
-                font.Dispose();
             }
         }
         #endregion

@@ -36,8 +36,8 @@ namespace VistaPlan
 
         internal int nbrTPPLA;
 
-        internal DAY[,] myDAY = new DAY[5, 99999];
-        internal int[] NbrDAY = new int[5];
+        internal DAY[,] myDAY = new DAY[MainWindow.NbrMaxCountry, 99999];
+        internal int[] NbrDAY = new int[MainWindow.NbrMaxCountry];
 
         internal Config myConfig;
         internal POS myPOS;
@@ -123,7 +123,6 @@ namespace VistaPlan
         {
             this.ACTUALDATE = DateTime.Now;
             this.ACTUALDATEREFERENCE = DateTime.Now;
-            Today = new DateTime();
             this.Today = DateTime.Now;
 
             this.Visible = false;
@@ -436,7 +435,7 @@ namespace VistaPlan
                 {
                     // Start of slot i in decimal hours. With start hour 08, interval "15" and i =
                     // 3, x = 8 + 3 * 0.25 = 8.75.
-                    double x = (double.Parse(this.myConfig.StartHourDay.Substring(0, 2)) + ((double)i * ((double.Parse(this.myConfig.Interval) / 60))));
+                    double x = (double.Parse(this.myConfig.StartHourDay.Substring(0, 2)) + (i * ((double.Parse(this.myConfig.Interval) / 60))));
 
                     // Slots that run past midnight wrap back, so 24.5 becomes 0.5.
                     if (x >= 24)
@@ -484,7 +483,7 @@ namespace VistaPlan
 
                     // End of slot i, one interval after its start; the same wrap and formatting
                     // rules as for the start apply.
-                    double y = (double.Parse(this.myConfig.StartHourDay.Substring(0, 2)) + (((double)i + 1) * ((double.Parse(this.myConfig.Interval) / 60))));
+                    double y = (double.Parse(this.myConfig.StartHourDay.Substring(0, 2)) + ((i + 1) * ((double.Parse(this.myConfig.Interval) / 60))));
 
                     if (y >= 24)
                     {
