@@ -36,7 +36,7 @@ namespace VistaPlan
                 s += "Congé scolaire  ";
             }
             // TypeDayDetail is shown only when TypeDay is nonzero. A TypeDay of 0 hides the text
-            // even if TypeDetail is filled.
+            // even if TypeDayDetail is filled.
             if (this.TypeDay != 0)
             {
                 s += this.TypeDayDetail;

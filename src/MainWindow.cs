@@ -276,9 +276,9 @@ namespace VistaPlan
                 case 1: //F
                     break;
 
-                case 2: //Lux
+                case 2: //CH
                     break;
-                case 3: //USA
+                case 3: //Autre
                     break;
             }
         }
